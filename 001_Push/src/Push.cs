@@ -176,7 +176,7 @@ namespace Push
             {
                 String fullPath;
                 // backup the old log file
-                fullPath = Log.FilePath + Log.FileName;
+                fullPath = Path.Combine(Log.FilePath, Log.FileName);
                 // Overwrite is on, so only one .bak generation is kept. Any failure, including no
                 // earlier log, is swallowed so the push still runs.
                 File.Copy( fullPath, fullPath + ".bak", true );
@@ -264,6 +264,7 @@ namespace Push
 				}
 
 				IAsyncResult ar = null;
+				ArrayList dispatched = new ArrayList();
 				CreateMachineGroups();
 				int i = 0;
 				foreach ( Object o in m_machineGroups)
@@ -339,6 +340,7 @@ namespace Push
 							// Execute runs on a thread-pool thread. MachineProcessedCallback fires
 							// when it returns.
 							ar = d.BeginInvoke(r, new AsyncCallback(MachineProcessedCallback), null);
+							dispatched.Add(ar);
 						
 							while (ThreadCount == MaxRemoteThreads)
 							{
@@ -359,11 +361,13 @@ namespace Push
 					Thread.Sleep(Task.GroupPushInterval);
 				}
 			
-				// Only the last dispatched call is awaited, so earlier machines may still be
-				// running when this returns.
-				while (ar != null && ar.IsCompleted == false)
+				// Every dispatched call is awaited, so no machine is still running when this returns.
+				foreach (IAsyncResult each in dispatched)
 				{
-					ar.AsyncWaitHandle.WaitOne( MillisecondsPerSecond, false);
+					while (each.IsCompleted == false)
+					{
+						each.AsyncWaitHandle.WaitOne( MillisecondsPerSecond, false);
+					}
 				}
 			}
 			catch (Exception e)

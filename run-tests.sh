@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds every project and runs all tests under Mono, on a virtual display (the views are forms).
+set -eo pipefail
+cd "$(dirname "$0")"
+dotnet build Solution.slnx -nologo -v q
+export MONO_IOMAP=all
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+xvfb-run -a mono "$runner" build/bin/Tests.dll -noappdomain | tee build/test-output.txt
+# One plain closing line: "N passed, N failed".
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' build/test-output.txt |
+	awk '{ print "Tests: " ($1 - $2 - $3 - $4) " passed, " ($2 + $3) " failed" }'
