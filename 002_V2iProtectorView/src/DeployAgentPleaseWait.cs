@@ -5,7 +5,6 @@ using System.Data;
 using Microsoft.Win32;
 using System.Text;
 using System.Security.Cryptography;
-using ConsoleControls;
 
 namespace V2iProtectorView
 {

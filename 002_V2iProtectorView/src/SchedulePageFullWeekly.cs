@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using System.Text;
-using V2i.Protector;
 
 namespace V2iProtectorView
 {

@@ -722,5 +722,12 @@ namespace V2iProtectorView
 		LABEL_VAC_USEDSPACE,						    //"Used Space"
 		LABEL_VAC_FREESPACE,						    //"Free Space"
 		LABEL_VAC_CAPACITY,							    //"Capacity"
+		LABEL_ABOUT_CAPEXPIRATIONDATE,				//"Expires on %s"
+		LABEL_CREATEIMAGE_FINISH,
+		LABEL_CONFIGIMAGE_FINISH,
+		CREATEIMAGE_SUMMARY,
+		CREATEIMAGE_SUMMARY_CMDFILES,
+		SPAN_SIZE_MSG,								//"%s MB"
+		TB_ROLLBACK_FINISH_INFO,
 	} //enum Str
 }//namespace

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using PQV2IOBJLib;
 using PQV2IAUTOLib;
 using COMCONFIGLib;
-using PUSH;
 using System.Diagnostics;
-using V2i.Protector.Gui;
 using V2iConsoleControls;
 
 namespace V2iProtectorView

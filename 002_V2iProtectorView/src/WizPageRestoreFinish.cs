@@ -1,4 +1,3 @@
-using Push.Globalization;
 //ClntVer=9.0.0
 using System;
 using System.Drawing;

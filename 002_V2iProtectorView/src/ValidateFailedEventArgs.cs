@@ -1,0 +1,11 @@
+using System;
+
+namespace V2iProtectorView
+{
+	/// <summary>
+	/// Arguments of ValidateFailedEventHandler.
+	/// </summary>
+	public class ValidateFailedEventArgs : EventArgs
+	{
+	}
+}
