@@ -204,7 +204,7 @@ namespace V2iProtectorView
 					}
 				}
 				// This overwrites any existing job name.
-				m_ImageJob.DisplayName = StringTable.Format(Str.IMAGEJOB_DISPLAYNAME_FORMAT, szNameList); 
+				m_ImageJob.DisplayName = StringTable.Format(Str.IMAGEJOB_DISPLAYNAME_FORMAT, szNameList, m_Protector.ConnectedComputer, arrVols.Length); 
 
 				string szDescription = (m_ImageJob.Description.Length > 0 ? m_ImageJob.Description : StringTable.GetString(Str.DRIVE_LETTER_NONE));
 				// A mark or two spaces keeps the check columns aligned in the summary.

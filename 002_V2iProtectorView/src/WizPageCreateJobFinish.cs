@@ -233,7 +233,7 @@ namespace V2iProtectorView
 					}
 				}
 				// Set here so the name is already on the job when Finish or Next saves it.
-				m_ImageJob.DisplayName = StringTable.Format(Str.IMAGEJOB_DISPLAYNAME_FORMAT, sImageToVolumeLabels);
+				m_ImageJob.DisplayName = StringTable.Format(Str.IMAGEJOB_DISPLAYNAME_FORMAT, sImageToVolumeLabels, m_Protector.ConnectedComputer, volumes.Length);
 
 				// create labels for controls
 

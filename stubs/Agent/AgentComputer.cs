@@ -240,7 +240,12 @@ namespace PQV2IAUTOLib
 		internal void Record(string type, string source, string description)
 		{
 			lock (this)
-				m_events.Add(new string[] { DateTime.UtcNow.ToString("o"), type, source, description });
+				m_events.Add(new AgentEventClass(type, source, description));
+		}
+
+		internal object[] Events
+		{
+			get { lock (this) return m_events.ToArray(); }
 		}
 
 		#endregion

@@ -121,3 +121,31 @@ namespace PQV2IOBJLib
 		public DateTime ExpirationDate { get { return DateTime.MinValue; } }
 	}
 }
+
+namespace PQV2IOBJLib
+{
+	/// <summary>One record of the agent's event log.</summary>
+	public interface AgentEvent
+	{
+		DateTime Date { get; }
+		string Type { get; }
+		string Source { get; }
+		string Description { get; }
+	}
+
+	public class AgentEventClass : AgentEvent
+	{
+		internal AgentEventClass(string type, string source, string description)
+		{
+			Date = DateTime.UtcNow;
+			Type = type;
+			Source = source;
+			Description = description;
+		}
+
+		public DateTime Date { get; private set; }
+		public string Type { get; private set; }
+		public string Source { get; private set; }
+		public string Description { get; private set; }
+	}
+}

@@ -43,6 +43,7 @@ namespace PQV2IAUTOLib
 		void Notify(ePQ_NOTIFY_TYPE type, PQ_NOTIFY_PRIORITY priority, int code, string subject, string source);
 		void RebootToRestore(string networkUser, string encryptedPassword, string imageFilename, bool flag);
 		void DisableGoBack();
+		object Events { get; }
 		object WaitForStatusChange();
 		object WaitForJobCompletedChange();
 		void WaitForVolumeChange();
@@ -140,6 +141,7 @@ namespace PQV2IAUTOLib
 			Computer.Record("Information", "Restore", "Going back to the previous system state was turned off.");
 		}
 
+		public object Events { get { return Computer.Events; } }
 		public object WaitForStatusChange() { Computer.WaitForChange(AgentComputer.StatusChannel, ref m_seen[0]); return Computer.Status; }
 		public object WaitForJobCompletedChange() { Computer.WaitForChange(AgentComputer.JobCompletedChannel, ref m_seen[1]); return Computer.Status; }
 		public void WaitForVolumeChange() { Computer.WaitForChange(AgentComputer.VolumeChannel, ref m_seen[2]); }
