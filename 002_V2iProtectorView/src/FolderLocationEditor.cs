@@ -111,20 +111,29 @@ namespace V2iProtectorView
 		}
 
 		/// <summary>
-		/// A folder must be given; on this computer it must exist.
+		/// A folder must be given in the box; on this computer it must exist. Otherwise it says
+		/// so and returns false.
 		/// </summary>
-		public override bool Save()
+		internal static bool CheckFolder(TextBox box, bool remoteContext)
 		{
-			string folder = m_tbFolder.Text.Trim();
-			if (folder.Length == 0 || (!RemoteContext && !Directory.Exists(folder)))
+			string folder = box.Text.Trim();
+			if (folder.Length == 0 || (!remoteContext && !Directory.Exists(folder)))
 			{
+				Form parent = box.FindForm();
 				MessageBox.Show(StringTable.GetString(folder.Length == 0 ? Str.ERR_FOLDER_REQUIRED : Str.ERR_NO_PATH),
-					ParentForm != null ? ParentForm.Text : "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-				m_tbFolder.Focus();
+					parent != null ? parent.Text : "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				box.Focus();
 				return false;
 			}
+			return true;
+		}
+
+		public override bool Save()
+		{
+			if (!CheckFolder(m_tbFolder, RemoteContext))
+				return false;
 			IFolderLocation location = (IFolderLocation)m_Location.Copy();
-			location.Parse(folder.TrimEnd('/', '\\') + "/");
+			location.Parse(m_tbFolder.Text.Trim().TrimEnd('/', '\\') + "/");
 			m_Location = location;
 			return true;
 		}

@@ -86,14 +86,7 @@ namespace V2iProtectorView
 		/// </summary>
 		protected override bool CheckLocation()
 		{
-			string folder = m_tbFolder.Text.Trim();
-			if (folder.Length == 0 || (!RemoteContext && !Directory.Exists(folder)))
-			{
-				ShowError(StringTable.GetString(folder.Length == 0 ? Str.ERR_FOLDER_REQUIRED : Str.ERR_NO_PATH));
-				m_tbFolder.Focus();
-				return false;
-			}
-			return true;
+			return FolderLocationEditor.CheckFolder(m_tbFolder, RemoteContext);
 		}
 
 		protected override IImageLocation NewLocation(string file)
