@@ -446,7 +446,22 @@ namespace V2iProtectorView
 		}
 
 		private void OnConfigureAgent(object source, System.EventArgs args)
-		{}
+		{
+			// Opens the agent preferences of each selected agent that is connected, as the
+			// single-computer view does.
+			foreach (AgentItem item in m_listItems.SelectedItems)
+			{
+				try
+				{
+					AgentPP pp = new AgentPP(item.Host.Name, item.ProtectorHost);
+					pp.ShowDialog();
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(StringTable.Format(Str.ERR_AGENT_PROPERTIES, ex.Message), StringTable.GetString(Str.TITLE_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+			}
+		}
 		private void OnReconnect(object source, System.EventArgs args)
 		{
 			// Each selected item's Host is assigned its own value, so the reconnect depends on

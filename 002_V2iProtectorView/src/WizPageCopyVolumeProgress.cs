@@ -63,6 +63,23 @@ namespace V2iProtectorView
         }
         #endregion
         #region Virtual_Function_Overrides
+        /// <summary>
+        /// Runs the copy when the page is shown, and again after a retry.
+        /// </summary>
+        public override void Activate()
+        {
+            try
+            {
+                string sSource = ((PQV2IOBJLib.Volume)m_Protector.get_Volume(m_CopyJob.SourceVolumeID)).DisplayName;
+                string sDestination = m_Protector.get_Destination((string)((object[])m_CopyJob.Destinations)[0]).DisplayName;
+                FollowJob(m_CopyJob.ID, StringTable.Format(Str.COPYJOB_DISPLAY_NAME, sSource, sDestination));
+                new CopyVolumeWizard.DoCopyJobDelegate(m_Protector.DoCopyJob).BeginInvoke(m_CopyJob, new AsyncCallback(OnJobComplete), null);
+            }
+            catch(System.Exception ex)
+            {
+                Status = StringTable.GetString(Str.ERR_STARTING_COPY_JOB) + " " + ex.Message;
+            }
+        }
         protected override void OnJobComplete(System.IAsyncResult ar)
         {
 			// The completion callback arrives off the UI thread.

@@ -279,6 +279,23 @@ namespace V2iProtectorView
             }
         }
 
+        /// <summary>
+        /// Starts following the agent's status for the job with this ID, under this name. The
+        /// caller then starts the job itself with OnJobComplete as its completion.
+        /// </summary>
+        protected void FollowJob(string sJobID, string sJobName)
+        {
+            m_sJobID = sJobID;
+            m_sJobName = sJobName;
+            m_dtJobStart = System.DateTime.MinValue;
+            Progress = 0;
+            Status = StringTable.GetString( Str.LABEL_WAITING );
+            ShowAnimation = true;
+            ShowButtonBack = false;
+            m_StatusChangeDelegate = new WaitForStatusChangeDelegate(m_Protector.WaitForStatusChange);
+            m_StatusChangeDelegate.BeginInvoke(new System.AsyncCallback(OnStatusChange), null);
+        }
+
         protected virtual void OnJobComplete(System.IAsyncResult ar)
         {
             // Sets control properties, so it must run on the UI thread. Derived pages marshal

@@ -74,6 +74,22 @@ namespace V2iProtectorView
 		#endregion
 
 		/// <summary>
+		/// Runs the restore when the page is shown, and again after a retry.
+		/// </summary>
+		public override void Activate()
+		{
+			try
+			{
+				FollowJob(m_RestoreJob.ID, StringTable.GetString(Str.LABEL_RESTORE_TITLE));
+				new RestoreWizard.RestoreImageDelegate(m_Protector.RestoreImage).BeginInvoke(m_RestoreJob, new AsyncCallback(OnJobComplete), null);
+			}
+			catch(Exception ex)
+			{
+				Status = StringTable.GetString(Str.ERR_STARTING_RESTORE) + " " + ex.Message;
+			}
+		}
+
+		/// <summary>
 		/// Completion callback for the asynchronous restore. It may arrive on a worker thread, so
 		/// it re-invokes itself on the UI thread before touching any control.
 		/// </summary>

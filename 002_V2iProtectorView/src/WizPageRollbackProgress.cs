@@ -71,6 +71,24 @@ namespace V2iProtectorView
 
 		}
 		#endregion
+		/// <summary>
+		/// Runs the rollback when the page is shown, and again after a retry.
+		/// </summary>
+		public override void Activate()
+		{
+			try
+			{
+				PQV2IOBJLib.Volume volume = (PQV2IOBJLib.Volume)m_Protector.get_Volume(m_RollbackJob.VolumeID);
+				string sImage = volume.get_Image(m_RollbackJob.ImageID).Timestamp.ToLocalTime().ToString();
+				FollowJob(m_RollbackJob.ID, StringTable.Format(Str.ROLLBACKJOB_DISPLAY_NAME, volume.DisplayName, sImage));
+				new RollbackWizard.RollbackDelegate(m_Protector.Rollback).BeginInvoke(m_RollbackJob, new AsyncCallback(OnJobComplete), null);
+			}
+			catch(Exception ex)
+			{
+				Status = StringTable.GetString(Str.ERR_STARTING_ROLLBACK) + " " + ex.Message;
+			}
+		}
+
 		protected override void OnJobComplete(IAsyncResult ar)
 		{
 			// The completion callback can arrive on a worker thread. Invoke runs it synchronously
