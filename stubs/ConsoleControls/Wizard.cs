@@ -198,15 +198,40 @@ namespace V2iConsoleControls
 		}
 	}
 
+	/// <summary>
+	/// The error marks of a property dialog. Tab pages get none: on Mono a mark beside a tab page
+	/// would have to sit in its tab control, which takes only tab pages.
+	/// </summary>
+	public class PropertyErrorProvider : ErrorProvider
+	{
+		public new void SetError(Control control, string value)
+		{
+			if (!(control is TabPage))
+				base.SetError(control, value);
+		}
+
+		public new void SetIconAlignment(Control control, ErrorIconAlignment value)
+		{
+			if (!(control is TabPage))
+				base.SetIconAlignment(control, value);
+		}
+
+		public new void SetIconPadding(Control control, int padding)
+		{
+			if (!(control is TabPage))
+				base.SetIconPadding(control, padding);
+		}
+	}
+
 	/// <summary>A settings dialog with OK, Cancel and Apply; Apply saves, false keeps it open.</summary>
 	public class PropertyDialog : Form
 	{
-		protected ErrorProvider m_errorProvider;
+		protected PropertyErrorProvider m_errorProvider;
 		private Panel m_buttons = new Panel();
 
 		public PropertyDialog()
 		{
-			m_errorProvider = new ErrorProvider();
+			m_errorProvider = new PropertyErrorProvider();
 			m_errorProvider.ContainerControl = this;
 			ShowInTaskbar = false;
 			m_buttons.Dock = DockStyle.Bottom;
