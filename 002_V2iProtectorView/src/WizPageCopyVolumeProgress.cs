@@ -82,6 +82,10 @@ namespace V2iProtectorView
         }
         protected override void OnJobComplete(System.IAsyncResult ar)
         {
+			// Once the wizard is closed (a cancelled job ends after that), its window is gone and
+			// there is nothing left to show the result in.
+			if (!IsHandleCreated)
+				return;
 			// The completion callback arrives off the UI thread.
 			if(InvokeRequired)
 			{

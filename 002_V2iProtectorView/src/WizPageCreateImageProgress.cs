@@ -35,6 +35,10 @@ namespace V2iProtectorView
 
 		protected override void OnJobComplete(IAsyncResult ar)
 		{
+			// Once the wizard is closed (a cancelled job ends after that), its window is gone and
+			// there is nothing left to show the result in.
+			if (!IsHandleCreated)
+				return;
 			// The completion callback arrives on a worker thread.
 			if (InvokeRequired)
 			{

@@ -95,6 +95,10 @@ namespace V2iProtectorView
 		/// </summary>
 		protected override void OnJobComplete(IAsyncResult ar)
 		{
+			// Once the wizard is closed (a cancelled job ends after that), its window is gone and
+			// there is nothing left to show the result in.
+			if (!IsHandleCreated)
+				return;
 			if (this.InvokeRequired)
 			{
 				AsyncCallback d = new AsyncCallback(OnJobComplete);

@@ -91,6 +91,10 @@ namespace V2iProtectorView
 
 		protected override void OnJobComplete(IAsyncResult ar)
 		{
+			// Once the wizard is closed (a cancelled job ends after that), its window is gone and
+			// there is nothing left to show the result in.
+			if (!IsHandleCreated)
+				return;
 			// The completion callback can arrive on a worker thread. Invoke runs it synchronously
 			// on the UI thread before any control is touched.
 			if (InvokeRequired)

@@ -34,7 +34,9 @@ namespace PQV2IAUTOLib
 		{
 			m_name = name;
 			FolderLocationClass folder = new FolderLocationClass();
-			folder.Parse(Path.Combine(Path.Combine(Path.GetTempPath(), "agent-images"), name) + "/");
+			string images = Path.Combine(Path.Combine(Path.GetTempPath(), "agent-images"), name);
+			Directory.CreateDirectory(images);
+			folder.Parse(images + "/");
 			m_defaultLocation = folder;
 		}
 
