@@ -232,5 +232,39 @@ namespace Tests
 			Assert.Empty(wizard.Boxes.Texts);
 			Assert.Equal(first.ID, rollback.ImageID);
 		}
+	
+
+		[Fact]
+		public void EditJobWizardSavesAMonthlySchedule()
+		{
+			ProtectorAuto agent = Agent("SERVER2");
+			Volume system = VolumeOn(agent, "C:\\");
+			ImageJob job = new ImageJobClass();
+			job.DisplayName = "Monthly job";
+			job.Volumes = new object[] { system.ID };
+			agent.AddImageJob(job);
+
+			WizardDriver wizard = WizardDriver.Run(new EditJobWizard(agent, (ImageJob)agent.get_ImageJob(job.ID)), DialogResult.Yes,
+				w => w.Field<ListView>("m_listItems").Items.Count > 0,
+				w => w.Next(typeof(WizPageCreateImageLocation)),
+				w => SaveTo(w, TempFolder()) && w.Next(typeof(WizPageCreateImageOptions)),
+				w => w.Next(typeof(WizPageCreateImageSchedule)),
+				w =>
+				{
+					RadioButton monthly = w.Field<RadioButton>("radioButtonMonthly");
+					monthly.Checked = true;
+					CheckedListBox days = WizardDriver.Field<CheckedListBox>(monthly.Tag, "checkedListBoxDaysOfTheMonth");
+					days.SetItemChecked(15, true);
+					days.SetItemChecked(0, true);
+					return w.Next(typeof(WizPageCreateImageScripts));
+				},
+				w => w.Next(typeof(WizPageCreateJobFinish)),
+				w => { w.Click("&Finish"); return true; });
+
+			Assert.Empty(wizard.Boxes.Texts);
+			PQSCHEDULERLib.Task task = (PQSCHEDULERLib.Task)((ImageJob)agent.get_ImageJob(job.ID)).Task;
+			Assert.Equal(PQSCHEDULERLib.eINTERVAL.MONTHLY, task.RepeatInterval);
+			Assert.Equal((1 << 14) | (1 << 31), task.RepeatOn);
+		}
 	}
 }
