@@ -719,8 +719,10 @@ namespace V2iProtectorView
             catch (Exception e)
             {
                 // HidePages touches controls, so it is marshalled to the UI thread because this
-                // runs on a worker thread.
-                Invoke((MethodInvoker)this.HidePages);
+                // runs on a worker thread. A closed view (the wait ends as the program exits) has
+                // no window left to hide.
+                if (IsHandleCreated)
+                    Invoke((MethodInvoker)this.HidePages);
 
                 // Clearing m_Protector makes every menu, task and display-name getter return its
                 // offline set. The reconnect items are re-enabled because OnReconnect disabled
@@ -766,7 +768,8 @@ namespace V2iProtectorView
             }
             catch (Exception e)
             {
-                Invoke((MethodInvoker)this.HidePages);
+                if (IsHandleCreated)
+                    Invoke((MethodInvoker)this.HidePages);
 
                 m_Protector = null;
                 m_miReconnect.Enabled = m_tiReconnect.Enabled = true;

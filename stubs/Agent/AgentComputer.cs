@@ -547,7 +547,7 @@ namespace PQV2IAUTOLib
 		{
 			foreach (DestinationClass destination in destinations)
 			{
-				if (destination.m_volume != null && destination.m_volume.Label == "system")
+				if (destination.m_volume != null && string.Compare(destination.m_volume.Label, "System", true) == 0)
 					throw new COMException("The volume the computer runs from can only be written from the recovery environment.", unchecked((int)0x800710F1));
 			}
 		}
