@@ -1,0 +1,183 @@
+// Stand-in for the console shell: one window with a menu, a task pane, the view and a status
+// bar. It hands the view its command line, settings, preferences and hosts, and shows what the
+// view gives back (menus, tasks, title, status), again each time the view says they changed.
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using COMCONFIGLib;
+using V2iConsoleControls;
+using V2iProtectorView;
+
+namespace ConsoleShell
+{
+	public class ShellWindow : Form
+	{
+		private readonly ConsoleView m_view;
+		private readonly Panel m_tasks = new Panel();
+		private readonly StatusBar m_status = new StatusBar();
+		private readonly string m_preferences;
+
+		/// <param name="args">[computer] [-Group computer...] [-Config Key=value]... [view flags]</param>
+		public ShellWindow(string[] args, string preferencesFile)
+		{
+			ArrayList computers = new ArrayList(), viewArgs = new ArrayList();
+			InstanceClass config = new InstanceClass();
+			foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
+				config.SetValue(item.Key, item.DefaultValue);
+			bool group = false;
+			for (int i = 0; i < args.Length; i++)
+			{
+				if (args[i] == "-Group")
+					group = true;
+				else if (args[i] == "-Config" && i + 1 < args.Length)
+				{
+					string[] setting = args[++i].Split('=');
+					config.SetValue(setting[0], setting.Length > 1 ? setting[1] : "");
+				}
+				else if (string.Compare(args[i], "-Filename", true) == 0 && i + 1 < args.Length)
+				{
+					viewArgs.Add(args[i]);
+					viewArgs.Add(args[++i]);
+				}
+				else if (args[i].StartsWith("-"))
+					viewArgs.Add(args[i]);
+				else
+					computers.Add(args[i]);
+			}
+			if (computers.Count == 0)
+				computers.Add(Environment.MachineName);
+
+			m_view = group ? (ConsoleView)new ProtectorGroupView() : new ProtectorView();
+			m_view.CommandLineArgs = (string[])viewArgs.ToArray(typeof(string));
+			m_view.Configuration = config;
+			m_preferences = preferencesFile;
+			if (File.Exists(m_preferences))
+			{
+				using (Stream stream = File.OpenRead(m_preferences))
+					m_view.LoadPreferences(stream);
+			}
+
+			Text = "Backup Console";
+			ClientSize = new Size(800, 560);
+			m_tasks.Dock = DockStyle.Left;
+			m_tasks.Width = 220;
+			m_tasks.AutoScroll = true;
+			m_tasks.BackColor = SystemColors.Window;
+			m_status.ShowPanels = false;
+			m_view.Dock = DockStyle.Fill;
+			Controls.AddRange(new Control[] { m_view, m_tasks, m_status });
+			m_view.StatusChanged += delegate { OnUiThread(ShowStatus); };
+			m_view.ViewChanged += delegate { OnUiThread(ShowView); };
+
+			Host[] hosts = new Host[computers.Count];
+			for (int i = 0; i < hosts.Length; i++)
+				hosts[i] = new Host((string)computers[i]);
+			Shown += delegate
+			{
+				m_view.Hosts = hosts;
+				ShowView();
+				ShowStatus();
+			};
+		}
+
+		public ConsoleView View
+		{
+			get { return m_view; }
+		}
+
+		/// <summary>The view raises its events on worker threads.</summary>
+		private void OnUiThread(MethodInvoker action)
+		{
+			if (IsHandleCreated && !IsDisposed)
+				BeginInvoke(action);
+		}
+
+		private static MenuItem TopMenu(string text, MenuItem[] items)
+		{
+			MenuItem menu = new MenuItem(text);
+			if (items != null)
+			{
+				foreach (MenuItem item in items)
+					menu.MenuItems.Add(item);
+			}
+			return menu;
+		}
+
+		/// <summary>Shows the view's title, menus and task groups as they are now.</summary>
+		private void ShowView()
+		{
+			string name = m_view.DisplayName;
+			Text = name != null ? name + " - Backup Console" : "Backup Console";
+
+			MenuItem exit = new MenuItem("E&xit", delegate { Close(); });
+			Menu = new MainMenu(new MenuItem[] {
+				TopMenu("&File", new MenuItem[] { exit }),
+				TopMenu("&View", m_view.ViewMenuItems),
+				TopMenu("&Tools", m_view.ToolMenuItems),
+				TopMenu("&Help", m_view.HelpMenuItems) });
+
+			m_tasks.SuspendLayout();
+			m_tasks.Controls.Clear();
+			int y = 8;
+			TaskGroup[] groups = m_view.TaskGroups;
+			foreach (TaskGroup group in groups == null ? new TaskGroup[0] : groups)
+			{
+				if (!group.Visible)
+					continue;
+				Label caption = new Label();
+				caption.Text = group.Caption;
+				caption.Font = new Font(Font, FontStyle.Bold);
+				caption.SetBounds(8, y, 200, 18);
+				m_tasks.Controls.Add(caption);
+				y += 22;
+				foreach (TaskItem item in group.Items)
+				{
+					item.Changed -= OnTaskChanged;
+					item.Changed += OnTaskChanged;
+					if (!item.Visible)
+						continue;
+					LinkLabel link = new LinkLabel();
+					link.Text = item.Caption;
+					link.Enabled = item.Enabled && item.OnClick != null;
+					link.Tag = item;
+					link.SetBounds(16, y, 196, 18);
+					link.LinkClicked += delegate(object sender, LinkLabelLinkClickedEventArgs e)
+					{
+						TaskItem clicked = (TaskItem)((Control)sender).Tag;
+						clicked.OnClick(clicked, EventArgs.Empty);
+					};
+					m_tasks.Controls.Add(link);
+					y += 20;
+				}
+				y += 10;
+			}
+			m_tasks.ResumeLayout();
+		}
+
+		private void OnTaskChanged(object sender, EventArgs e)
+		{
+			OnUiThread(ShowView);
+		}
+
+		private void ShowStatus()
+		{
+			ViewStatus status = m_view.Status;
+			if (status == null)
+				m_status.Text = "";
+			else if (status.Progress > 0)
+				m_status.Text = status.Text + "  (" + status.Progress + "%)";
+			else
+				m_status.Text = status.Text;
+		}
+
+		protected override void OnClosed(EventArgs e)
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(m_preferences));
+			using (Stream stream = File.Create(m_preferences))
+				m_view.SavePreferences(stream);
+			base.OnClosed(e);
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ConsoleShell;
+using V2iConsoleControls;
+using V2iProtectorView;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>The shell stand-in's window with the view, as the start command opens it.</summary>
+	public class ShellTests
+	{
+		[Fact]
+		public void ShellShowsTheConnectedViewWithItsMenusAndTasks()
+		{
+			string preferences = Path.Combine(WizardTests.TempFolder(), "preferences.xml");
+			using (ShellWindow window = new ShellWindow(new string[] { "localhost", "-DrivesTab" }, preferences))
+			{
+				window.Show();
+				Assert.True(ViewTests.Pump(() => window.View.DisplayName != null && window.Text.StartsWith("Backup Agent")));
+				Assert.Equal(new string[] { "&File", "&View", "&Tools", "&Help" }, Array.ConvertAll(window.Menu.MenuItems.Count == 4 ? new MenuItem[] { window.Menu.MenuItems[0], window.Menu.MenuItems[1], window.Menu.MenuItems[2], window.Menu.MenuItems[3] } : new MenuItem[0], m => m.Text));
+				Assert.True(window.Menu.MenuItems[2].MenuItems.Count > 0);
+				Panel tasks = WizardDriver.Field<Panel>(window, "m_tasks");
+				Assert.True(ViewTests.Pump(() => tasks.Controls.Count > 5));
+				window.Close();
+			}
+			Assert.Contains("<Advanced>true</Advanced>", File.ReadAllText(preferences));
+		}
+	}
+}
