@@ -497,9 +497,10 @@ namespace V2iProtectorView
 				m_pushTask.DestinationMachines[0] = m_strDestMachine;
 				Push.Push push = new Push.Push(m_pushTask);
 				PushDelegate pushFn = new PushDelegate(push.Apply);
-                // Apply runs on a thread-pool thread. OnPushComplete is called on that same thread
-                // once Apply returns, while the modal wait dialog keeps the UI responsive.
-                pushFn.BeginInvoke(new AsyncCallback(this.OnPushComplete), null);
+                // Apply runs on a thread-pool thread, started once the modal wait dialog shows so
+                // that OnPushComplete always finds it open. OnPushComplete is called on that same
+                // thread once Apply returns, while the wait dialog keeps the UI responsive.
+                m_waitDlg.Shown += delegate { pushFn.BeginInvoke(new AsyncCallback(this.OnPushComplete), null); };
 				m_waitDlg.ShowDialog();
 				// ErrorCount and PushErrors are read only after ShowDialog returns, which happens
 				// once the push has completed.
@@ -538,9 +539,6 @@ namespace V2iProtectorView
                 // EndInvoke completes the asynchronous call and rethrows any exception raised
                 // inside Apply, which the catch below then reports.
                 caller.EndInvoke(ar);
-                // Closing the wait dialog is what makes ShowDialog in OnOKClick return, so it must
-                // happen only after EndInvoke confirms that Apply has finished.
-                m_waitDlg.Close();
             }
             catch (Exception ex)
             {
@@ -548,6 +546,10 @@ namespace V2iProtectorView
             }
             finally
             {
+                // Closing the wait dialog is what makes ShowDialog in OnOKClick return, so it
+                // happens once Apply has finished, whether or not it failed, and on the dialog's
+                // own thread.
+                m_waitDlg.BeginInvoke(new MethodInvoker(m_waitDlg.Close));
                 Cursor.Current = Cursors.Default;
             }
         }
