@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 
 namespace ConsoleShell
 {
@@ -16,9 +17,21 @@ namespace ConsoleShell
 			}
 		}
 
+		/// <summary>
+		/// Registers the stand-in image viewer for image files, where the view looks for the
+		/// program that opens an image to retrieve files from it.
+		/// </summary>
+		public static void RegisterImageViewer()
+		{
+			string viewer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImageViewer.exe");
+			using (RegistryKey key = Registry.ClassesRoot.CreateSubKey("pqiFile\\Shell\\open\\command"))
+				key.SetValue("", "\"" + viewer + "\" \"%1\"");
+		}
+
 		[STAThread]
 		public static void Main(string[] args)
 		{
+			RegisterImageViewer();
 			Application.EnableVisualStyles();
 			Application.Run(new ShellWindow(args, PreferencesFile));
 		}

@@ -1,0 +1,21 @@
+// Stand-in for the outside programs the view starts: the help viewer (hh.exe), online update
+// (LUALL.EXE) and the viewer registered for image files (ImageViewer.exe) are copies of this
+// program. Each records what it was asked to do as one line, "<program> <arguments>", in the
+// log named by OUTSIDE_PROGRAMS_LOG (default: outside-programs.log beside the program).
+using System;
+using System.IO;
+
+namespace OutsidePrograms
+{
+	public class Program
+	{
+		public static void Main(string[] args)
+		{
+			string program = Path.GetFileName(System.Reflection.Assembly.GetEntryAssembly().Location);
+			string log = Environment.GetEnvironmentVariable("OUTSIDE_PROGRAMS_LOG");
+			if (log == null || log.Length == 0)
+				log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "outside-programs.log");
+			File.AppendAllText(log, program + " " + string.Join(" ", args) + Environment.NewLine);
+		}
+	}
+}
