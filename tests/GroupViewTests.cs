@@ -1,0 +1,57 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+using COMCONFIGLib;
+using V2iConsoleControls;
+using V2iProtectorView;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>The group view as the shell loads it, for several computers.</summary>
+	public class GroupViewTests
+	{
+		[Fact]
+		public void GroupViewListsAgentsAndConfiguresTheSelectedOne()
+		{
+			ArrayList opened = new ArrayList();
+			using (Timer closer = new Timer())
+			using (Form form = new Form())
+			{
+				closer.Interval = 50;
+				closer.Tick += delegate
+				{
+					foreach (Form open in new ArrayList(Application.OpenForms))
+					{
+						if (open is AgentPP && open.Visible)
+						{
+							opened.Add(open.Text);
+							open.Close();
+						}
+					}
+				};
+				closer.Start();
+				ProtectorGroupView view = new ProtectorGroupView();
+				InstanceClass config = new InstanceClass();
+				foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
+					config.SetValue(item.Key, item.DefaultValue);
+				config.SetValue("AllowConfig", "enabled");
+				view.Configuration = config;
+				view.Dock = DockStyle.Fill;
+				form.Controls.Add(view);
+				form.Show();
+				view.Hosts = new Host[] { new Host("SERVER1"), new Host("NOWHERE") };
+				ListView list = WizardDriver.Field<ListView>(view, "m_listItems");
+				Assert.True(ViewTests.Pump(() => list.Items.Count == 2));
+				Assert.Equal("Ready", list.Items[0].SubItems[1].Text);
+				Assert.StartsWith("Error: The agent on NOWHERE cannot be reached", list.Items[1].SubItems[1].Text);
+
+				list.Items[0].Selected = true;
+				typeof(ProtectorGroupView).GetMethod("OnConfigureAgent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
+				Assert.True(ViewTests.Pump(() => opened.Count == 1));
+			}
+			Assert.Equal("Options for SERVER1", opened[0]);
+		}
+	}
+}
