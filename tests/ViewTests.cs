@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Windows.Forms;
 using COMCONFIGLib;
 using V2iConsoleControls;
@@ -104,6 +105,79 @@ namespace Tests
 				Assert.True(Pump(() => opened.Count == 1));
 			}
 			Assert.Equal("Backup Agent", opened[0]);
+		}
+	
+
+		private static MenuItem Item(MenuItem[] items, string text)
+		{
+			foreach (MenuItem item in items)
+			{
+				if (item.Text == text)
+					return item;
+			}
+			throw new ArgumentException(text);
+		}
+
+		[Fact]
+		public void PreferencesChooseTheViewAndBasicAdvancedSwitches()
+		{
+			using (Form form = new Form())
+			{
+				ProtectorView view = new ProtectorView();
+				view.CommandLineArgs = new string[0];
+				InstanceClass config = new InstanceClass();
+				foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
+					config.SetValue(item.Key, item.DefaultValue);
+				view.Configuration = config;
+				MemoryStream preferences = new MemoryStream();
+				new System.Xml.Serialization.XmlSerializer(typeof(Preferences)).Serialize(preferences, new Preferences(true, "", "", "", ""));
+				preferences.Position = 0;
+				view.LoadPreferences(preferences);
+				view.Dock = DockStyle.Fill;
+				form.Controls.Add(view);
+				form.Show();
+				view.Hosts = new Host[] { new Host("SERVER4") };
+				TabControl tabs = WizardDriver.Field<TabControl>(view, "m_tcPages");
+				Assert.True(Pump(() => view.DisplayName != null && tabs.Visible));
+
+				int changes = 0;
+				view.ViewChanged += delegate { changes++; };
+				tabs.SelectedIndex = 1;
+				Assert.Equal(1, changes);
+				Assert.Equal(StringTableText("TASK_GROUP_JOBS"), view.TaskGroups[2].Caption);
+
+				Item(view.ViewMenuItems, StringTableText("MENU_VIEW_SIMPLEVIEW")).PerformClick();
+				Assert.False(tabs.Visible);
+				Assert.Equal(2, changes);
+				MemoryStream saved = new MemoryStream();
+				view.SavePreferences(saved);
+				Assert.Contains("<Advanced>false</Advanced>", System.Text.Encoding.UTF8.GetString(saved.ToArray()));
+			}
+		}
+
+		private static string StringTableText(string key)
+		{
+			Type table = typeof(ProtectorView).Assembly.GetType("V2iProtectorView.StringTable");
+			Type str = typeof(ProtectorView).Assembly.GetType("V2iProtectorView.Str");
+			return (string)table.GetMethod("GetString").Invoke(null, new object[] { Enum.Parse(str, key) });
+		}
+
+		[Fact]
+		public void ActivationIsRefusedAndTheConsoleStaysOpen()
+		{
+			using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+			using (Form form = new Form())
+			{
+				ProtectorView view = Open(form, "SERVER4");
+				Assert.True(Pump(() => view.DisplayName != null));
+				MenuItem activate = Item(view.HelpMenuItems, StringTableText("MENU_ACTIVATE_PRODUCT"));
+				Assert.True(activate.Visible);
+				activate.PerformClick();
+				Assert.True(Pump(() => boxes.Texts.Count == 1));
+				Assert.Equal("No licence server can be reached from SERVER4, so the product cannot be activated.", boxes.Texts[0]);
+				Assert.True(form.Visible);
+				Assert.Equal(StringTableText("MENU_ACTIVATE_PRODUCT"), activate.Text);
+			}
 		}
 	}
 }
