@@ -179,5 +179,58 @@ namespace Tests
 				Assert.Equal(StringTableText("MENU_ACTIVATE_PRODUCT"), activate.Text);
 			}
 		}
+	
+
+		[Fact]
+		public void TabFlagOpensTheAdvancedViewAtItsTab()
+		{
+			using (Form form = new Form())
+			{
+				ProtectorView view = new ProtectorView();
+				view.CommandLineArgs = new string[] { "-EventsTab" };
+				InstanceClass config = new InstanceClass();
+				foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
+					config.SetValue(item.Key, item.DefaultValue);
+				view.Configuration = config;
+				view.Dock = DockStyle.Fill;
+				form.Controls.Add(view);
+				form.Show();
+				view.Hosts = new Host[] { new Host("SERVER4") };
+				TabControl tabs = WizardDriver.Field<TabControl>(view, "m_tcPages");
+				Assert.True(Pump(() => view.DisplayName != null && tabs.Visible));
+				Assert.IsType<EventsPage>(tabs.SelectedTab.Controls[0]);
+			}
+		}
+
+		[Fact]
+		public void CancelTaskCancelsTheRunningJob()
+		{
+			PQV2IAUTOLib.ProtectorAuto agent = WizardTests.Agent("SERVER1");
+			PQV2IOBJLib.ImageJob job = new PQV2IOBJLib.ImageJobClass();
+			job.DisplayName = "Long job";
+			System.Collections.Generic.List<object> ids = new System.Collections.Generic.List<object>();
+			foreach (PQV2IOBJLib.Volume volume in (object[])agent.Volumes)
+			{
+				ids.Add(volume.ID);
+				PQV2IOBJLib.FolderLocation location = new PQV2IOBJLib.FolderLocationClass();
+				location.Parse(Path.Combine(WizardTests.TempFolder(), "image.pqi"));
+				job.set_Location(volume.ID, location);
+			}
+			job.Volumes = ids.ToArray();
+			using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+			using (Form form = new Form())
+			{
+				ProtectorView view = Open(form, "SERVER1");
+				Assert.True(Pump(() => view.DisplayName != null));
+				CreateImageWizard.DoImageJobDelegate run = new CreateImageWizard.DoImageJobDelegate(agent.DoImageJob);
+				IAsyncResult result = run.BeginInvoke(job, null, null);
+				TaskItem cancel = view.TaskGroups[1].Items[1];
+				Assert.True(Pump(() => cancel.Enabled));
+				cancel.OnClick(cancel, EventArgs.Empty);
+				Assert.True(Pump(() => result.IsCompleted));
+				Exception failure = Assert.ThrowsAny<Exception>(() => run.EndInvoke(result));
+				Assert.Equal("The operation was cancelled by the user.", failure.Message);
+			}
+		}
 	}
 }
