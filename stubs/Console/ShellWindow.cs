@@ -80,6 +80,26 @@ namespace ConsoleShell
 				ShowView();
 				ShowStatus();
 			};
+			// A view that hides the console (-ConsoleHide) ends the program once no window shows.
+			VisibleChanged += delegate
+			{
+				if (!Visible && !m_closed)
+					Application.Idle += CloseWhenNothingShows;
+			};
+		}
+
+		private bool m_closed;
+
+		private void CloseWhenNothingShows(object sender, EventArgs e)
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form.Visible)
+					return;
+			}
+			Application.Idle -= CloseWhenNothingShows;
+			if (!m_closed)
+				Close();
 		}
 
 		public ConsoleView View
@@ -174,6 +194,8 @@ namespace ConsoleShell
 
 		protected override void OnClosed(EventArgs e)
 		{
+			m_closed = true;
+			Application.Idle -= CloseWhenNothingShows;
 			Directory.CreateDirectory(Path.GetDirectoryName(m_preferences));
 			using (Stream stream = File.Create(m_preferences))
 				m_view.SavePreferences(stream);
