@@ -70,5 +70,33 @@ namespace Tests
 			foreach (Volume each in (object[])agent.Volumes)
 				Assert.Empty((object[])each.Images);
 		}
+
+		[Fact]
+		public void VolumesAreRescannedAndAPresentVolumeIsNotForgotten()
+		{
+			ProtectorAuto agent = WizardTests.Agent("SERVER2");
+			Volume volume = WizardTests.VolumeOn(agent, "C:\\");
+			VolumesPage page = new VolumesPage();
+			using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+			using (Form form = new Form())
+			{
+				form.Controls.Add(page);
+				form.Show();
+				page.Host = agent;
+				page.Volumes = (object[])agent.Volumes;
+				ListView list = WizardDriver.Field<ListView>(page, "m_listItems");
+				Assert.True(ViewTests.Pump(() => list.Items.Count > 0));
+				MenuItem rescan = WizardDriver.Field<MenuItem>(page, "m_miRescan");
+				Command(page, "OnRescanDisks");
+				Assert.False(rescan.Enabled);
+				Assert.True(ViewTests.Pump(() => rescan.Enabled));
+				foreach (ListViewItem item in list.Items)
+					item.Selected = ((VolumeItem)item).Volume.ID == volume.ID;
+				Command(page, "OnForget");
+				Assert.Equal(2, boxes.Texts.Count);
+				Assert.Contains("is present and cannot be forgotten", (string)boxes.Texts[1]);
+			}
+			Assert.Equal(volume.DisplayName, ((Volume)agent.get_Volume(volume.ID)).DisplayName);
+		}
 	}
 }
