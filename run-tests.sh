@@ -3,7 +3,7 @@
 set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build Solution.slnx -nologo -v q
-export MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH" OUTSIDE_PROGRAMS_LOG="$PWD/build/outside-programs.log"
+export MONO_IOMAP=all OUTSIDE_PROGRAMS_LOG="$PWD/build/outside-programs.log"
 # The runner sits beside the build, and runs there, so that the code finds its data where it
 # looks for it: relative to the program's folder and to the working folder.
 cp -n "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* build/bin/

@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build Solution.slnx -nologo -v q > build.log || { cat build.log; exit 1; }
-export MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH" OUTSIDE_PROGRAMS_LOG="${OUTSIDE_PROGRAMS_LOG:-$PWD/build/outside-programs.log}"
+export MONO_IOMAP=all OUTSIDE_PROGRAMS_LOG="${OUTSIDE_PROGRAMS_LOG:-$PWD/build/outside-programs.log}"
 cd build/bin
 if [ -z "$DISPLAY" ]; then
 	exec xvfb-run -a mono ConsoleShell.exe "$@"

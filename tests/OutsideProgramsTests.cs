@@ -40,7 +40,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void HelpTaskOpensTheHelpViewerAtItsTopic()
+		public void HelpTaskAndWebPageOpenTheirPrograms()
 		{
 			File.Delete(Log);
 			using (Form form = new Form())
@@ -51,8 +51,15 @@ namespace Tests
 				TaskItem help = groups[groups.Length - 1].Items[0];
 				help.OnClick(help, EventArgs.Empty);
 				Assert.True(ViewTests.Pump(() => File.Exists(Log)));
+				foreach (MenuItem item in view.HelpMenuItems)
+				{
+					if (item.Text == "&Company on the Web")
+						item.PerformClick();
+				}
+				Assert.True(ViewTests.Pump(() => File.ReadAllLines(Log).Length == 2));
 			}
-			Assert.Matches(@"^hh\.exe .*Help\.chm::04_Create\d*\.htm", File.ReadAllText(Log));
+			Assert.Matches(@"^hh\.exe .*Help\.chm::04_Create\d*\.htm", File.ReadAllLines(Log)[0]);
+			Assert.Equal("web page http://localhost/company ", File.ReadAllLines(Log)[1]);
 		}
 	}
 }
