@@ -13,7 +13,7 @@ namespace Tests
 	public class GroupViewTests
 	{
 		[Fact]
-		public void GroupViewListsAgentsAndConfiguresTheSelectedOne()
+		public void GroupViewListsSortsAndConfiguresTheSelectedAgent()
 		{
 			ArrayList opened = new ArrayList();
 			using (Timer closer = new Timer())
@@ -46,6 +46,12 @@ namespace Tests
 				Assert.True(ViewTests.Pump(() => list.Items.Count == 2));
 				Assert.Equal("Ready", list.Items[0].SubItems[1].Text);
 				Assert.StartsWith("Error: The agent on NOWHERE cannot be reached", list.Items[1].SubItems[1].Text);
+
+				MethodInfo sort = typeof(ProtectorGroupView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+				sort.Invoke(view, new object[] { list, new ColumnClickEventArgs(0) });
+				Assert.Equal("NOWHERE", list.Items[0].Text);
+				sort.Invoke(view, new object[] { list, new ColumnClickEventArgs(0) });
+				Assert.Equal("SERVER1", list.Items[0].Text);
 
 				list.Items[0].Selected = true;
 				typeof(ProtectorGroupView).GetMethod("OnConfigureAgent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
