@@ -16,6 +16,18 @@ namespace Tests
 			page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
 		}
 
+		/// <summary>Shows the page with the agent's volumes, as the view hands them on, and waits for its list.</summary>
+		private static ListView Show(Form form, ProtectorPage page, ProtectorAuto agent)
+		{
+			form.Controls.Add(page);
+			form.Show();
+			page.Host = agent;
+			page.Volumes = (object[])agent.Volumes;
+			ListView list = WizardDriver.Field<ListView>(page, "m_listItems");
+			Assert.True(ViewTests.Pump(() => list.Items.Count > 0));
+			return list;
+		}
+
 		[Fact]
 		public void JobCanBeDisabledRunAndRemoved()
 		{
@@ -58,12 +70,7 @@ namespace Tests
 			using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
 			using (Form form = new Form())
 			{
-				form.Controls.Add(page);
-				form.Show();
-				page.Host = agent;
-				page.Volumes = (object[])agent.Volumes;
-				ListView list = WizardDriver.Field<ListView>(page, "m_listItems");
-				Assert.True(ViewTests.Pump(() => list.Items.Count > 0));
+				ListView list = Show(form, page, agent);
 				Command(page, "OnCleanHistory");
 				Assert.Single(boxes.Texts);
 			}
@@ -80,12 +87,7 @@ namespace Tests
 			using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
 			using (Form form = new Form())
 			{
-				form.Controls.Add(page);
-				form.Show();
-				page.Host = agent;
-				page.Volumes = (object[])agent.Volumes;
-				ListView list = WizardDriver.Field<ListView>(page, "m_listItems");
-				Assert.True(ViewTests.Pump(() => list.Items.Count > 0));
+				ListView list = Show(form, page, agent);
 				MenuItem rescan = WizardDriver.Field<MenuItem>(page, "m_miRescan");
 				Command(page, "OnRescanDisks");
 				Assert.False(rescan.Enabled);
