@@ -267,6 +267,9 @@ namespace V2iProtectorView
             try
             {
                 PQV2IOBJLib.AgentStatus status = (PQV2IOBJLib.AgentStatus)m_StatusChangeDelegate.EndInvoke(ar);
+                // Once the wizard is closed (before its job ended), the page follows the agent no more.
+                if (!IsHandleCreated)
+                    return;
                 UpdateStatus(status);
                 // Once OnJobComplete has cleared m_StatusChangeDelegate, the calls above throw and
                 // the catch below ends the chain.
