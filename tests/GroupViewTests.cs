@@ -16,26 +16,11 @@ namespace Tests
 		public void GroupViewListsSortsAndConfiguresTheSelectedAgent()
 		{
 			ArrayList opened = new ArrayList();
-			using (Timer closer = new Timer())
+			using (Timer closer = ViewTests.CloseWhenShown<AgentPP>(open => opened.Add(open.Text)))
 			using (Form form = new Form())
 			{
-				closer.Interval = 50;
-				closer.Tick += delegate
-				{
-					foreach (Form open in new ArrayList(Application.OpenForms))
-					{
-						if (open is AgentPP && open.Visible)
-						{
-							opened.Add(open.Text);
-							open.Close();
-						}
-					}
-				};
-				closer.Start();
 				ProtectorGroupView view = new ProtectorGroupView();
-				InstanceClass config = new InstanceClass();
-				foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
-					config.SetValue(item.Key, item.DefaultValue);
+				InstanceClass config = ViewTests.Settings();
 				config.SetValue("AllowConfig", "enabled");
 				view.Configuration = config;
 				view.Dock = DockStyle.Fill;

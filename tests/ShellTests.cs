@@ -34,24 +34,10 @@ namespace Tests
 			string preferences = Path.Combine(WizardTests.TempFolder(), "preferences.xml");
 			bool consoleShown = false;
 			string wizard = null;
-			using (Timer closer = new Timer())
-			using (ShellWindow window = new ShellWindow(new string[] { "SERVER3", "-ConsoleHide", "-CopyWizard" }, preferences))
+			ShellWindow window = new ShellWindow(new string[] { "SERVER3", "-ConsoleHide", "-CopyWizard" }, preferences);
+			using (Timer closer = ViewTests.CloseWhenShown<CopyVolumeWizard>(open => { consoleShown |= window.Visible; wizard = open.Text; }))
+			using (window)
 			{
-				closer.Interval = 50;
-				closer.Tick += delegate
-				{
-					foreach (Form open in Application.OpenForms)
-					{
-						if (open is CopyVolumeWizard && open.Visible)
-						{
-							consoleShown |= window.Visible;
-							wizard = open.Text;
-							open.Close();
-							return;
-						}
-					}
-				};
-				closer.Start();
 				DateTime end = DateTime.Now.AddSeconds(20);
 				closer.Tick += delegate { if (DateTime.Now > end) window.Close(); };
 				Application.Run(window);

@@ -21,9 +21,7 @@ namespace Tests
 		{
 			ProtectorView view = new ProtectorView();
 			view.CommandLineArgs = args;
-			InstanceClass config = new InstanceClass();
-			foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
-				config.SetValue(item.Key, item.DefaultValue);
+			InstanceClass config = Settings();
 			config.SetValue("AdvancedView", "enabled");
 			view.Configuration = config;
 			view.Dock = DockStyle.Fill;
@@ -31,6 +29,35 @@ namespace Tests
 			form.Show();
 			view.Hosts = new Host[] { new Host(computer) };
 			return view;
+		}
+
+		/// <summary>The view's settings at their defaults, as the shell gives them.</summary>
+		internal static InstanceClass Settings()
+		{
+			InstanceClass config = new InstanceClass();
+			foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
+				config.SetValue(item.Key, item.DefaultValue);
+			return config;
+		}
+
+		/// <summary>A started timer that hands each dialog of type T to seen once it shows, then closes it.</summary>
+		internal static Timer CloseWhenShown<T>(Action<T> seen) where T : Form
+		{
+			Timer closer = new Timer();
+			closer.Interval = 50;
+			closer.Tick += delegate
+			{
+				foreach (Form open in new ArrayList(Application.OpenForms))
+				{
+					if (open is T && open.Visible)
+					{
+						seen((T)open);
+						open.Close();
+					}
+				}
+			};
+			closer.Start();
+			return closer;
 		}
 
 		internal static bool Pump(Func<bool> condition)
@@ -85,22 +112,9 @@ namespace Tests
 		public void AboutBoxFlagOpensTheAboutBoxOnceConnected()
 		{
 			ArrayList opened = new ArrayList();
-			using (Timer closer = new Timer())
+			using (Timer closer = CloseWhenShown<AboutForm>(open => opened.Add(WizardDriver.Field<Label>(open, "m_labelProduct").Text)))
 			using (Form form = new Form())
 			{
-				closer.Interval = 50;
-				closer.Tick += delegate
-				{
-					foreach (Form open in new ArrayList(Application.OpenForms))
-					{
-						if (open is AboutForm && open.Visible)
-						{
-							opened.Add(WizardDriver.Field<Label>(open, "m_labelProduct").Text);
-							open.Close();
-						}
-					}
-				};
-				closer.Start();
 				ProtectorView view = Open(form, "SERVER4", "-AboutBox");
 				Assert.True(Pump(() => opened.Count == 1));
 			}
@@ -125,9 +139,7 @@ namespace Tests
 			{
 				ProtectorView view = new ProtectorView();
 				view.CommandLineArgs = new string[0];
-				InstanceClass config = new InstanceClass();
-				foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
-					config.SetValue(item.Key, item.DefaultValue);
+				InstanceClass config = Settings();
 				view.Configuration = config;
 				MemoryStream preferences = new MemoryStream();
 				new System.Xml.Serialization.XmlSerializer(typeof(Preferences)).Serialize(preferences, new Preferences(true, "", "", "", ""));
@@ -188,9 +200,7 @@ namespace Tests
 			{
 				ProtectorView view = new ProtectorView();
 				view.CommandLineArgs = new string[] { "-EventsTab" };
-				InstanceClass config = new InstanceClass();
-				foreach (RuntimeConfigItem item in new ProtectorRuntimeConfiguration().Items)
-					config.SetValue(item.Key, item.DefaultValue);
+				InstanceClass config = Settings();
 				view.Configuration = config;
 				view.Dock = DockStyle.Fill;
 				form.Controls.Add(view);
