@@ -89,6 +89,7 @@ namespace Tests
 			{
 				ListView list = Show(form, page, agent);
 				MenuItem rescan = WizardDriver.Field<MenuItem>(page, "m_miRescan");
+				Assert.True(ViewTests.Pump(() => rescan.Enabled));
 				Command(page, "OnRescanDisks");
 				Assert.False(rescan.Enabled);
 				Assert.True(ViewTests.Pump(() => rescan.Enabled));

@@ -28,7 +28,27 @@ namespace Tests
 			form.Controls.Add(view);
 			form.Show();
 			view.Hosts = new Host[] { new Host(computer) };
+			LetScanEnd(view);
 			return view;
+		}
+
+		/// <summary>
+		/// Waits until the view has connected, or failed to, and the disk scan that its Volumes
+		/// tab starts on connecting has ended: a scan still going when the run ends is aborted,
+		/// and the tab's error box for it then keeps the run from ending.
+		/// </summary>
+		internal static void LetScanEnd(ConsoleView view)
+		{
+			Assert.True(Pump(() => view.DisplayName != null || view.Hosts[0].ConnectionStatus == Host.eConnectionStatus.ServerOffline));
+			MenuItem rescan = RescanItem(view);
+			Assert.True(Pump(() => rescan.Enabled));
+		}
+
+		/// <summary>The Volumes tab's Rescan command, disabled while a scan goes on.</summary>
+		internal static MenuItem RescanItem(ConsoleView view)
+		{
+			TabControl tabs = WizardDriver.Field<TabControl>(view, "m_tcPages");
+			return WizardDriver.Field<MenuItem>(tabs.TabPages[0].Tag, "m_miRescan");
 		}
 
 		/// <summary>The view's settings at their defaults, as the shell gives them.</summary>
@@ -149,6 +169,7 @@ namespace Tests
 				form.Controls.Add(view);
 				form.Show();
 				view.Hosts = new Host[] { new Host("SERVER4") };
+				LetScanEnd(view);
 				TabControl tabs = WizardDriver.Field<TabControl>(view, "m_tcPages");
 				Assert.True(Pump(() => view.DisplayName != null && tabs.Visible));
 
@@ -206,6 +227,7 @@ namespace Tests
 				form.Controls.Add(view);
 				form.Show();
 				view.Hosts = new Host[] { new Host("SERVER4") };
+				LetScanEnd(view);
 				TabControl tabs = WizardDriver.Field<TabControl>(view, "m_tcPages");
 				Assert.True(Pump(() => view.DisplayName != null && tabs.Visible));
 				Assert.IsType<EventsPage>(tabs.SelectedTab.Controls[0]);
