@@ -17,26 +17,41 @@ namespace Tests
 			get { return Environment.GetEnvironmentVariable("OUTSIDE_PROGRAMS_LOG"); }
 		}
 
+		/// <summary>
+		/// A job to optical media from the create image wizard of this machine's view: the
+		/// view and the wizard's progress page both follow the agent, and the view asks.
+		/// </summary>
 		[Fact]
 		public void WaitingPromptResumesTheAgent()
 		{
-			ProtectorAuto agent = WizardTests.Agent("SERVER4");
-			Volume volume = WizardTests.VolumeOn(agent, "C:\\");
-			ImageJob job = new ImageJobClass();
-			job.Volumes = new object[] { volume.ID };
-			job.set_Location(volume.ID, new OpticalLocationClass());
-			using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
 			using (Form form = new Form())
 			{
-				ViewTests.Open(form, "SERVER4");
-				Assert.True(ViewTests.Pump(() => form.Controls[0] is ProtectorView && ((ProtectorView)form.Controls[0]).DisplayName != null));
-				CreateImageWizard.DoImageJobDelegate run = new CreateImageWizard.DoImageJobDelegate(agent.DoImageJob);
-				IAsyncResult result = run.BeginInvoke(job, null, null);
-				Assert.True(ViewTests.Pump(() => result.IsCompleted));
-				run.EndInvoke(result);
-				Assert.Contains("Insert a blank disc for the image of System (C:), then click OK.", boxes.Texts.ToArray());
+				ProtectorView view = ViewTests.Open(form, Environment.MachineName);
+				ProtectorAuto agent = WizardDriver.Field<ProtectorAuto>(view, "m_Protector");
+				Volume volume = WizardTests.VolumeOn(agent, "C:\\");
+				ImageJob job = new ImageJobClass();
+				job.Volumes = new object[] { volume.ID };
+				WizardDriver wizard = WizardDriver.Run(new CreateImageWizard(agent, job), DialogResult.OK,
+					w => w.Next(typeof(WizPageCreateImageVolumes)),
+					w => w.Next(typeof(WizPageCreateImageLocation)),
+					w => Optical(w.Field<Panel>("m_panelBackupTo")) && w.Next(typeof(WizPageCreateImageOptions)),
+					w => w.Next(typeof(WizPageCreateImageScripts)),
+					w => w.Next(typeof(WizPageCreateImageFinish)),
+					w => w.Next(typeof(WizPageCreateImageProgress)),
+					w => WizardTests.HasEvent(agent, "Image job " + job.DisplayName + " finished."));
+				Assert.Contains("Insert a blank disc for the image of System (C:), then click OK.", wizard.Boxes.Texts.ToArray());
+				Assert.NotNull(((Volume)agent.get_Volume(volume.ID)).LastImage);
 			}
-			Assert.NotNull(((Volume)agent.get_Volume(volume.ID)).LastImage);
+		}
+
+		private static bool Optical(Panel locations)
+		{
+			foreach (RadioButton choice in locations.Controls)
+			{
+				if (choice.Tag is ImageJobOpticalMediaEditor)
+					choice.PerformClick();
+			}
+			return true;
 		}
 
 		[Fact]

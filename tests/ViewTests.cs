@@ -115,16 +115,31 @@ namespace Tests
 		}
 
 		[Fact]
-		public void UnknownComputerLeavesTheViewOffline()
+		public void UnknownComputerLeavesTheViewOfflineUntilReconnectFindsIt()
 		{
-			using (Form form = new Form())
+			string computer = "LATER" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string computers = Path.Combine(Path.GetDirectoryName(typeof(PQV2IAUTOLib.ProtectorAutoClass).Assembly.Location), "computers.txt");
+			string listed = File.ReadAllText(computers);
+			try
 			{
-				ProtectorView view = Open(form, "NOWHERE");
-				Assert.True(Pump(() => view.Hosts[0].ConnectionStatus == Host.eConnectionStatus.ServerOffline));
-				Assert.Null(view.DisplayName);
-				Assert.Contains("NOWHERE", view.Status.Text);
-				TaskItem reconnect = view.TaskGroups[0].Items[0];
-				Assert.True(reconnect.Enabled);
+				using (Form form = new Form())
+				{
+					ProtectorView view = Open(form, computer);
+					Assert.True(Pump(() => view.Hosts[0].ConnectionStatus == Host.eConnectionStatus.ServerOffline));
+					Assert.Null(view.DisplayName);
+					Assert.Contains(computer, view.Status.Text);
+					TaskItem reconnect = view.TaskGroups[0].Items[0];
+					Assert.True(reconnect.Enabled);
+					File.AppendAllText(computers, "\n" + computer + "  1  C  System  NTFS  40960  16384\n");
+					reconnect.OnClick(reconnect, EventArgs.Empty);
+					Assert.True(Pump(() => view.DisplayName != null));
+					LetScanEnd(view);
+					Assert.Equal(Host.eConnectionStatus.ServerOnline, view.Hosts[0].ConnectionStatus);
+				}
+			}
+			finally
+			{
+				File.WriteAllText(computers, listed);
 			}
 		}
 

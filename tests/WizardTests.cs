@@ -100,6 +100,7 @@ namespace Tests
 				w => w.Next(typeof(WizPageCreateImageScripts)),
 				w => w.Next(typeof(WizPageCreateImageFinish)),
 				w => w.Next(typeof(WizPageCreateImageProgress)),
+				w => System.Text.RegularExpressions.Regex.IsMatch(w.Field<Label>("m_labelStatus").Text, @"^Data \(D:\) \(\d+% Complete\)$"),
 				w => ((object[])((Volume)agent.get_Volume(volume.ID)).Images).Length > before);
 
 			Assert.Empty(wizard.Boxes.Texts);
@@ -215,22 +216,32 @@ namespace Tests
 		public void RollbackWizardRollsBackToTheChosenImage()
 		{
 			ProtectorAuto agent = Agent("SERVER1");
-			Volume system = VolumeOn(agent, "C:\\");
-			ImageJob job = ImageOf(agent, system, true);
+			Volume files = VolumeOn(agent, "F:\\");
+			ImageJob job = ImageOf(agent, files, true);
 			agent.DoImageJob(job);
-			Image first = (Image)((object[])((Volume)agent.get_Volume(system.ID)).Images)[0];
-			Assert.Equal(eIMAGE_TYPE.eIMAGE_BASE, first.Type);
+			object[] images = (object[])((Volume)agent.get_Volume(files.ID)).Images;
+			Image first = (Image)images[images.Length - 2];
+			Assert.Equal(eIMAGE_TYPE.INCREMENTAL, ((Image)images[images.Length - 1]).Type);
+			// The system volume copied over it: another label and file system to roll back from.
+			CopyJob copy = new CopyJobClass();
+			copy.SourceVolumeID = VolumeOn(agent, "C:\\").ID;
+			copy.Destinations = new object[] { ((Segment)((object[])files.Segments)[0]).ID };
+			agent.DoCopyJob(copy);
+			Assert.Equal("NTFS", VolumeOn(agent, "F:\\").FileSystem);
 			RollbackJob rollback = new RollbackJobClass();
 
 			WizardDriver wizard = WizardDriver.Run(new RollbackWizard(agent, rollback), DialogResult.Yes,
 				w => w.Next(typeof(WizPageRollbackVolume)),
-				w => Select(w.Field<ListView>("m_listItems"), item => ((VolumeItem)item).Volume.ID == system.ID) && w.Next(typeof(WizPageRollbackImage)),
+				w => Select(w.Field<ListView>("m_listItems"), item => ((VolumeItem)item).Volume.ID == files.ID) && w.Next(typeof(WizPageRollbackImage)),
 				w => Select(w.Field<ListView>("m_listItems"), item => ((ImageItem)item).Image.ID == first.ID) && w.Next(typeof(WizPageRollbackFinish)),
 				w => w.Next(typeof(WizPageRollbackProgress)),
-				w => HasEvent(agent, "Rollback of " + system.DisplayName + " finished."));
+				w => HasEvent(agent, "Rollback of Files (F:) finished."));
 
 			Assert.Empty(wizard.Boxes.Texts);
 			Assert.Equal(first.ID, rollback.ImageID);
+			Volume rolledBack = VolumeOn(agent, "F:\\");
+			Assert.Equal("Files (F:)", rolledBack.DisplayName);
+			Assert.Equal("FAT32", rolledBack.FileSystem);
 		}
 	
 

@@ -47,14 +47,17 @@ namespace PQV2IAUTOLib
 
 		#region Computers and their disks
 
-		/// <summary>The agent of a computer named in computers.txt, or of this machine; any other fails.</summary>
+		/// <summary>
+		/// The agent of a computer named in computers.txt, or of this machine; any other fails.
+		/// The file is read again for a computer not yet known, so that one added to it answers.
+		/// </summary>
 		internal static AgentComputer Find(string host)
 		{
 			lock (s_computers)
 			{
-				if (s_computers.Count == 0)
-					Load();
 				string key = (host == null || string.Compare(host, Environment.MachineName, true) == 0) ? LOCALHOST : host;
+				if (s_computers[key] == null)
+					Load();
 				AgentComputer computer = (AgentComputer)s_computers[key];
 				if (computer == null)
 					throw new COMException(string.Format("The agent on {0} cannot be reached.", host), unchecked((int)0x800706BA));
@@ -62,22 +65,27 @@ namespace PQV2IAUTOLib
 			}
 		}
 
+		/// <summary>Adds the computers of computers.txt not yet known; a known one keeps its state.</summary>
 		private static void Load()
 		{
 			string file = Path.Combine(Path.GetDirectoryName(typeof(AgentComputer).Assembly.Location), "computers.txt");
+			Hashtable known = new Hashtable(s_computers, StringComparer.OrdinalIgnoreCase);
 			int[] partitions = new int[64];
 			foreach (string line in File.ReadAllLines(file))
 			{
 				string[] f = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 				if (f.Length < 7 || f[0].StartsWith("#"))
 					continue;
+				int disk = int.Parse(f[1]);
+				++partitions[disk];
+				if (known.ContainsKey(f[0]))
+					continue;
 				AgentComputer computer = (AgentComputer)s_computers[f[0]];
 				if (computer == null)
 					s_computers[f[0]] = computer = new AgentComputer(f[0]);
-				int disk = int.Parse(f[1]);
 				DestinationClass destination = new DestinationClass();
 				destination.Disk = disk;
-				destination.ID = string.Format("disk{0}-part{1}", disk, ++partitions[disk]);
+				destination.ID = string.Format("disk{0}-part{1}", disk, partitions[disk]);
 				destination.SizeMB = int.Parse(f[5]);
 				if (f[4] != "free")
 				{
@@ -205,12 +213,16 @@ namespace PQV2IAUTOLib
 
 		#region Changes, status and event records
 
-		/// <summary>Blocks until the channel has changed since this caller last saw it.</summary>
+		/// <summary>
+		/// Blocks until the channel has changed since the connection last handed out a change.
+		/// Every caller waiting then returns, each connection or thread it comes from.
+		/// </summary>
 		internal void WaitForChange(int channel, ref int seen)
 		{
 			lock (this)
 			{
-				while (m_changes[channel] == seen)
+				int from = seen;
+				while (m_changes[channel] == from)
 					Monitor.Wait(this);
 				seen = m_changes[channel];
 			}
@@ -291,7 +303,7 @@ namespace PQV2IAUTOLib
 					throw new COMException("The operation was cancelled by the user.", unchecked((int)0x800704C7));
 			}
 			SetStatus(new AgentStatusClass(string.Format("{0}: {1} {2}%", operation, subOperation, progress), progress,
-				operation, subOperation, progress + "% done", operands, jobId, true, 0));
+				operation, subOperation, progress.ToString(), operands, jobId, true, 0));
 			Thread.Sleep(StepMilliseconds);
 		}
 
@@ -623,6 +635,8 @@ namespace PQV2IAUTOLib
 				lock (this)
 				{
 					volume.Label = image.Label;
+					volume.FileSystem = image.FileSystem;
+					volume.FileSystemId = VolumeClass.FileSystemIdOf(image.FileSystem);
 					volume.UsedMB = image.UsedMB;
 				}
 			}
