@@ -29,6 +29,21 @@ namespace Tests
 			throw new ArgumentException(type.FullName);
 		}
 
+		/// <summary>The shown controls inside the screen that reach past their parent's client area.</summary>
+		private static string Outside(Control parent)
+		{
+			string found = "";
+			foreach (Control child in parent.Controls)
+			{
+				if (!child.Visible)
+					continue;
+				if (child.Right > parent.ClientSize.Width || child.Bottom > parent.ClientSize.Height)
+					found += "  " + child.Name + " " + child.Bounds + " outside " + parent.Name + " " + parent.ClientSize + "\n";
+				found += Outside(child);
+			}
+			return found;
+		}
+
 		[Fact]
 		public void EveryScreenOpens()
 		{
@@ -58,6 +73,9 @@ namespace Tests
 					}
 						form.Show();
 						Application.DoEvents();
+						string outside = Outside(control);
+						if (outside.Length > 0)
+							failures += type.Name + ":\n" + outside;
 						form.Close();
 					}
 					opened++;
