@@ -39,10 +39,19 @@ namespace Tests
 				Assert.Equal("SERVER1", list.Items[0].Text);
 
 				list.Items[0].Selected = true;
-				typeof(ProtectorGroupView).GetMethod("OnConfigureAgent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
+				MethodInfo configure = typeof(ProtectorGroupView).GetMethod("OnConfigureAgent", BindingFlags.NonPublic | BindingFlags.Instance);
+				configure.Invoke(view, new object[] { view, EventArgs.Empty });
 				Assert.True(ViewTests.Pump(() => opened.Count == 1));
+
+				// The agent that does not answer has no options to show: no error, no empty window.
+				list.Items[1].Selected = true;
+				using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+				{
+					configure.Invoke(view, new object[] { view, EventArgs.Empty });
+					Assert.Empty(boxes.Texts);
+				}
 			}
-			Assert.Equal("Options for SERVER1", opened[0]);
+			Assert.Equal("Options for SERVER1", Assert.Single(opened));
 		}
 	}
 }

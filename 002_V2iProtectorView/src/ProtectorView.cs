@@ -451,6 +451,8 @@ namespace V2iProtectorView
 			// single-computer view does.
 			foreach (AgentItem item in m_listItems.SelectedItems)
 			{
+				if (null == item.ProtectorHost)
+					continue;
 				try
 				{
 					AgentPP pp = new AgentPP(item.Host.Name, item.ProtectorHost);

@@ -3,6 +3,7 @@
 // view gives back (menus, tasks, title, status), again each time the view says they changed.
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -18,6 +19,7 @@ namespace ConsoleShell
 		private readonly Panel m_tasks = new Panel();
 		private readonly StatusBar m_status = new StatusBar();
 		private readonly string m_preferences;
+		private readonly Font m_captionFont;
 
 		/// <param name="args">[computer] [-Group computer...] [-Config Key=value]... [view flags]</param>
 		public ShellWindow(string[] args, string preferencesFile)
@@ -65,6 +67,7 @@ namespace ConsoleShell
 			m_tasks.Width = 220;
 			m_tasks.AutoScroll = true;
 			m_tasks.BackColor = SystemColors.Window;
+			m_captionFont = new Font(Font, FontStyle.Bold);
 			m_status.ShowPanels = false;
 			m_view.Dock = DockStyle.Fill;
 			Controls.AddRange(new Control[] { m_view, m_tasks, m_status });
@@ -97,6 +100,18 @@ namespace ConsoleShell
 				if (form.Visible)
 					return;
 			}
+			// A closed dialog leaves the open forms before its own message loop ends. Closing
+			// the console from inside that loop would end only the dialog's loop and leave the
+			// console's running with no window, so the close waits for the console's own loop
+			// (Mono's Application.RunLoop, once on the stack).
+			int loops = 0;
+			foreach (StackFrame frame in new StackTrace().GetFrames())
+			{
+				if (frame.GetMethod().DeclaringType == typeof(Application) && frame.GetMethod().Name == "RunLoop")
+					loops++;
+			}
+			if (loops > 1)
+				return;
 			Application.Idle -= CloseWhenNothingShows;
 			if (!m_closed)
 				Close();
@@ -139,16 +154,17 @@ namespace ConsoleShell
 				TopMenu("&Help", m_view.HelpMenuItems) });
 
 			m_tasks.SuspendLayout();
-			m_tasks.Controls.Clear();
+			while (m_tasks.Controls.Count > 0)
+				m_tasks.Controls[0].Dispose();
 			int y = 8;
+			// Every group the view returns shows: the view hides one by leaving it out (its
+			// offline group is not Visible and shows as the only group while offline).
 			TaskGroup[] groups = m_view.TaskGroups;
 			foreach (TaskGroup group in groups == null ? new TaskGroup[0] : groups)
 			{
-				if (!group.Visible)
-					continue;
 				Label caption = new Label();
 				caption.Text = group.Caption;
-				caption.Font = new Font(Font, FontStyle.Bold);
+				caption.Font = m_captionFont;
 				caption.SetBounds(8, y, 200, 18);
 				m_tasks.Controls.Add(caption);
 				y += 22;
@@ -196,9 +212,14 @@ namespace ConsoleShell
 		{
 			m_closed = true;
 			Application.Idle -= CloseWhenNothingShows;
-			Directory.CreateDirectory(Path.GetDirectoryName(m_preferences));
-			using (Stream stream = File.Create(m_preferences))
-				m_view.SavePreferences(stream);
+			// A view that saves nothing (the group view) leaves what another view saved.
+			MemoryStream saved = new MemoryStream();
+			m_view.SavePreferences(saved);
+			if (saved.Length > 0)
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(m_preferences));
+				File.WriteAllBytes(m_preferences, saved.ToArray());
+			}
 			base.OnClosed(e);
 		}
 	}
