@@ -317,7 +317,7 @@ namespace PQV2IAUTOLib
 		/// <summary>Waits with the prompt until the user resumes or cancels the operation.</summary>
 		private void WaitForUser(string jobId, string operation, string prompt)
 		{
-			SetStatus(new AgentStatusClass(operation + ": waiting", 0, operation, prompt, "", "", jobId, true, eOPERATION_STATUS.OPERATION_WAITING));
+			SetStatus(new AgentStatusClass(operation + ": waiting", 0, operation, prompt, "0", "", jobId, true, eOPERATION_STATUS.OPERATION_WAITING));
 			lock (this)
 			{
 				while (!m_resume && !m_cancel)

@@ -122,11 +122,19 @@ namespace ConsoleShell
 			get { return m_view; }
 		}
 
-		/// <summary>The view raises its events on worker threads.</summary>
+		/// <summary>The view raises its events on worker threads, also while the console closes.</summary>
 		private void OnUiThread(MethodInvoker action)
 		{
-			if (IsHandleCreated && !IsDisposed)
-				BeginInvoke(action);
+			try
+			{
+				if (IsHandleCreated && !IsDisposed)
+					BeginInvoke(action);
+			}
+			catch (InvalidOperationException)
+			{
+				// The window went between the check and the call: there is nothing left to show
+				// in, and the view must not take it for a lost agent.
+			}
 		}
 
 		private static MenuItem TopMenu(string text, MenuItem[] items)
