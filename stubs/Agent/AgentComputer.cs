@@ -215,7 +215,7 @@ namespace PQV2IAUTOLib
 
 		/// <summary>
 		/// Blocks until the channel has changed since the connection last handed out a change.
-		/// Every caller waiting then returns, each connection or thread it comes from.
+		/// A change wakes every caller waiting for it, whichever connection or thread it waits on.
 		/// </summary>
 		internal void WaitForChange(int channel, ref int seen)
 		{
