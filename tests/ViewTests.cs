@@ -24,6 +24,12 @@ namespace Tests
 			InstanceClass config = Settings();
 			config.SetValue("AdvancedView", "enabled");
 			view.Configuration = config;
+			return Show(form, view, computer);
+		}
+
+		/// <summary>Shows the view given its arguments and settings, hands it the computer and waits for its first scan.</summary>
+		internal static ProtectorView Show(Form form, ProtectorView view, string computer)
+		{
 			view.Dock = DockStyle.Fill;
 			form.Controls.Add(view);
 			form.Show();
@@ -180,11 +186,7 @@ namespace Tests
 				new System.Xml.Serialization.XmlSerializer(typeof(Preferences)).Serialize(preferences, new Preferences(true, "", "", "", ""));
 				preferences.Position = 0;
 				view.LoadPreferences(preferences);
-				view.Dock = DockStyle.Fill;
-				form.Controls.Add(view);
-				form.Show();
-				view.Hosts = new Host[] { new Host("SERVER4") };
-				LetScanEnd(view);
+				Show(form, view, "SERVER4");
 				TabControl tabs = WizardDriver.Field<TabControl>(view, "m_tcPages");
 				Assert.True(Pump(() => view.DisplayName != null && tabs.Visible));
 
@@ -236,13 +238,8 @@ namespace Tests
 			{
 				ProtectorView view = new ProtectorView();
 				view.CommandLineArgs = new string[] { "-EventsTab" };
-				InstanceClass config = Settings();
-				view.Configuration = config;
-				view.Dock = DockStyle.Fill;
-				form.Controls.Add(view);
-				form.Show();
-				view.Hosts = new Host[] { new Host("SERVER4") };
-				LetScanEnd(view);
+				view.Configuration = Settings();
+				Show(form, view, "SERVER4");
 				TabControl tabs = WizardDriver.Field<TabControl>(view, "m_tcPages");
 				Assert.True(Pump(() => view.DisplayName != null && tabs.Visible));
 				Assert.IsType<EventsPage>(tabs.SelectedTab.Controls[0]);
