@@ -89,6 +89,23 @@ namespace V2iProtectorView
 			}
 		}
 
+		/// <summary>
+		/// Mono restacks a list's column header over its rows only while the list is shown, so a
+		/// list filled while its page was hidden (basic view, another tab) covers its header;
+		/// laying the page's lists out again when the page shows puts the header back on top.
+		/// </summary>
+		protected override void OnVisibleChanged(System.EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible)
+				foreach (Control control in Controls)
+					if (control is ListView)
+					{
+						((ListView)control).BeginUpdate();
+						((ListView)control).EndUpdate();
+					}
+		}
+
 		// The activate method will cause the area to
 		// initialize it's data...
 		public virtual void Activate()
