@@ -47,6 +47,10 @@ namespace Tests
 				Assert.True(ViewTests.Pump(() => list.Items.Count > 0));
 				foreach (ListViewItem item in list.Items)
 					item.Selected = ((ImageJobItem)item).ImageJob.ID == job.ID;
+				ListView drives = WizardDriver.Field<ListView>(WizardDriver.Field<ImageJobPropertyPage>(page, "m_PropertyPage"), "m_listDrives");
+				Application.DoEvents();
+				// The job's volume row shows in its properties, under the header and above the scroll bar.
+				Assert.True(drives.Items[0].Bounds.Bottom <= drives.ClientSize.Height - SystemInformation.HorizontalScrollBarHeight, drives.Items[0].Bounds + " in " + drives.ClientSize);
 
 				Command(page, "OnDisableImageJob");
 				Assert.False(((ImageJob)agent.get_ImageJob(job.ID)).Enabled);

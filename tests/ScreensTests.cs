@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using PQV2IAUTOLib;
@@ -39,6 +40,8 @@ namespace Tests
 					continue;
 				if (child.Right > parent.ClientSize.Width || child.Bottom > parent.ClientSize.Height)
 					found += "  " + child.Name + " " + child.Bounds + " outside " + parent.Name + " " + parent.ClientSize + "\n";
+				if (child is Label && !((Label)child).AutoSize && TextRenderer.MeasureText(child.Text, child.Font, new Size(child.Width, 0), TextFormatFlags.WordBreak).Height > child.Height)
+					found += "  " + child.Name + " " + child.Size + " cuts its text, which takes " + TextRenderer.MeasureText(child.Text, child.Font, new Size(child.Width, 0), TextFormatFlags.WordBreak) + "\n";
 				found += Outside(child);
 			}
 			return found;
