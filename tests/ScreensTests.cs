@@ -40,8 +40,9 @@ namespace Tests
 					continue;
 				if (child.Right > parent.ClientSize.Width || child.Bottom > parent.ClientSize.Height)
 					found += "  " + child.Name + " " + child.Bounds + " outside " + parent.Name + " " + parent.ClientSize + "\n";
-				if (child is Label && !((Label)child).AutoSize && TextRenderer.MeasureText(child.Text, child.Font, new Size(child.Width, 0), TextFormatFlags.WordBreak).Height > child.Height)
-					found += "  " + child.Name + " " + child.Size + " cuts its text, which takes " + TextRenderer.MeasureText(child.Text, child.Font, new Size(child.Width, 0), TextFormatFlags.WordBreak) + "\n";
+				Size text = child is Label && !((Label)child).AutoSize ? TextRenderer.MeasureText(child.Text, child.Font, new Size(child.Width, 0), TextFormatFlags.WordBreak) : Size.Empty;
+				if (text.Height > child.Height)
+					found += "  " + child.Name + " " + child.Size + " cuts its text, which takes " + text + "\n";
 				found += Outside(child);
 			}
 			return found;
