@@ -42,6 +42,20 @@ namespace Tests
 				Assert.Equal("Image job Events test job finished.", description.Text);
 				Label source = (Label)typeof(EventsPage).GetField("m_labelSource", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
 				Assert.Equal("Source: Image job", source.Text);
+
+				// The view hands on jobs from its worker threads; a page not shown yet fills its list on the UI thread.
+				EventsPage hidden = new EventsPage();
+				hidden.Visible = false;
+				form.Controls.Add(hidden);
+				hidden.Host = agent;
+				list = WizardDriver.Field<ListView>(hidden, "m_listItems");
+				int count = list.Items.Count;
+				agent.DoImageJob(job);
+				System.Threading.Thread worker = new System.Threading.Thread(() => hidden.ImageJobs = null);
+				worker.Start();
+				worker.Join();
+				Assert.Equal(count, list.Items.Count);
+				Assert.True(ViewTests.Pump(() => list.Items.Count > count));
 			}
 			Directory.Delete(Path.GetDirectoryName(location.DisplayFilename), true);
 		}

@@ -270,6 +270,8 @@ namespace Tests
 				IAsyncResult result = run.BeginInvoke(job, null, null);
 				TaskItem cancel = view.TaskGroups[1].Items[1];
 				Assert.True(Pump(() => cancel.Enabled));
+				Assert.True(Pump(() => view.Status.Progress > 0));
+				Assert.DoesNotContain("%", view.Status.Text);
 				cancel.OnClick(cancel, EventArgs.Empty);
 				Assert.True(Pump(() => result.IsCompleted));
 				Exception failure = Assert.ThrowsAny<Exception>(() => run.EndInvoke(result));

@@ -161,19 +161,19 @@ namespace V2iProtectorView
 			}
 		}
 
+		// The setters may be called off the UI thread, so the list is refilled on it with
+		// BeginInvoke, as the Images and Jobs pages do.
 		public override object[] Volumes
 		{
-			set { ShowEvents(value); }
+			set { BeginInvoke(new ShowItemsInvoker(ShowEvents), new object[] { value }); }
 		}
 
 		public override object[] ImageJobs
 		{
-			set { ShowEvents(value); }
+			set { BeginInvoke(new ShowItemsInvoker(ShowEvents), new object[] { value }); }
 		}
 
-		/// <summary>
-		/// Lists the agent's events again; the setters that call it may run on another thread.
-		/// </summary>
+		/// <summary>Lists the agent's events again.</summary>
 		private void ShowEvents(object[] unused)
 		{
 			if (InvokeRequired)

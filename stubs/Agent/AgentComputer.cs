@@ -302,7 +302,7 @@ namespace PQV2IAUTOLib
 				if (m_cancel)
 					throw new COMException("The operation was cancelled by the user.", unchecked((int)0x800704C7));
 			}
-			SetStatus(new AgentStatusClass(string.Format("{0}: {1} {2}%", operation, subOperation, progress), progress,
+			SetStatus(new AgentStatusClass(string.Format("{0}: {1}", operation, subOperation), progress,
 				operation, subOperation, progress.ToString(), operands, jobId, true, 0));
 			Thread.Sleep(StepMilliseconds);
 		}
