@@ -720,9 +720,10 @@ namespace V2iProtectorView
             {
                 // HidePages touches controls, so it is marshalled to the UI thread because this
                 // runs on a worker thread. A closed view (the wait ends as the program exits) has
-                // no window left to hide.
+                // no window left to hide; and since the UI thread may no longer run its queue
+                // then, this thread posts the call rather than waiting for it.
                 if (IsHandleCreated)
-                    Invoke((MethodInvoker)this.HidePages);
+                    BeginInvoke((MethodInvoker)this.HidePages);
 
                 // Clearing m_Protector makes every menu, task and display-name getter return its
                 // offline set. The reconnect items are re-enabled because OnReconnect disabled
@@ -769,7 +770,7 @@ namespace V2iProtectorView
             catch (Exception e)
             {
                 if (IsHandleCreated)
-                    Invoke((MethodInvoker)this.HidePages);
+                    BeginInvoke((MethodInvoker)this.HidePages);
 
                 m_Protector = null;
                 m_miReconnect.Enabled = m_tiReconnect.Enabled = true;
