@@ -374,11 +374,15 @@ namespace Push
         }
 
         /// <summary>
-        /// Identity is Name and Description only. obj must be a non-null PushTask, or the cast or
-        /// member access throws.
+        /// Identity is Name and Description only. A null obj is never equal; otherwise obj must be
+        /// a PushTask, or the cast throws.
         /// </summary>
         public override bool Equals(Object obj)
         {
+            if ( obj == null )
+            {
+                return false;
+            }
             PushTask pushTask = (PushTask) obj;
 
             if ( this.Name == pushTask.Name
@@ -390,16 +394,16 @@ namespace Push
         }
 
         /// <summary>
-        /// Calls Equals on pt1, so the left operand must be non-null.
+        /// Calls Equals on pt1 when both operands are non-null; null operands compare by reference.
         /// </summary>
         public static bool operator == (PushTask pt1, PushTask pt2)
         {
-            return pt1.Equals(pt2);
+            return Object.Equals(pt1, pt2);
         }
 
         public static bool operator != ( PushTask pt1, PushTask pt2)
         {
-            return ! pt1.Equals(pt2);
+            return ! Object.Equals(pt1, pt2);
         }
 
         /// <summary>
@@ -414,7 +418,8 @@ namespace Push
                     return "PushTask".GetHashCode();
                 }
             } 
-            return Name.GetHashCode() + Description.GetHashCode();
+            return ( Name == null ? 0 : Name.GetHashCode() )
+                 + ( Description == null ? 0 : Description.GetHashCode() );
         }
 	}
 }
