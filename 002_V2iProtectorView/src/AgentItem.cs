@@ -112,7 +112,7 @@ namespace V2iProtectorView
 				// Change the image to depend on whether the host is connected or not
 				switch (host.ConnectionStatus)
 				{
-					// Connected and NotConnected share image 1; Connecting, ConnectionError and
+					// Connected uses image 1; NotConnected, Connecting, ConnectionError and
 					// any other state use image 0.
 					case V2iConsoleControls.Host.eConnectionStatus.Connected:
 						ImageIndex = 1;
@@ -121,7 +121,7 @@ namespace V2iProtectorView
 						ImageIndex = 0;
 						break;
 					case V2iConsoleControls.Host.eConnectionStatus.NotConnected:
-						ImageIndex = 1;
+						ImageIndex = 0;
 						break;
 					case V2iConsoleControls.Host.eConnectionStatus.ConnectionError:
 						ImageIndex = 0;
