@@ -53,5 +53,26 @@ namespace Tests
 			Assert.True(WizardTests.HasEvent(agent, "Test notification \"Test Connection\" sent to admin@example.org through mail.example.org."));
 			Assert.Equal("admin@example.org", agent.GetNotificationProperty("{69EB42D1-2701-437A-BFA4-EDA0042E2F0F}", 512));
 		}
+
+		[Fact]
+		public void OptionsClosedWithoutChangesSendNoTestMessage()
+		{
+			const string email = "{69EB42D1-2701-437A-BFA4-EDA0042E2F0F}";
+			ProtectorAuto agent = WizardTests.Agent("SERVER4");
+			agent.SetNotificationProperty(email, 512, "unchanged@example.org");
+			agent.SetNotificationProperty(email, 513, "mail.example.org");
+			agent.SetNotificationProperty(email, 258, 1u);
+			AgentPP dialog = new AgentPP("SERVER4", agent);
+			using (MessageBoxes boxes = new MessageBoxes(DialogResult.No))
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 50;
+				timer.Tick += delegate { timer.Stop(); Button(dialog, "OK").PerformClick(); };
+				timer.Start();
+				dialog.ShowDialog();
+				Assert.Empty(boxes.Texts);
+			}
+			Assert.False(WizardTests.HasEvent(agent, "Test notification \"Test Connection\" sent to unchanged@example.org through mail.example.org."));
+		}
 	}
 }

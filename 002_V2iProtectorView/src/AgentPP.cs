@@ -491,6 +491,8 @@ namespace V2iProtectorView {
 
 		private void OnLoad(object sender, EventArgs e) {
 			ShowProperties();
+			// Selecting the stored default location while loading is not an edit.
+			IsDirty = false;
 
 			// These handlers are attached only after ShowProperties has filled the fields, so
 			// loading the stored values does not itself count as an edit.
