@@ -28,6 +28,7 @@ namespace V2iProtectorView
 		[MarshalAs(UnmanagedType.FunctionPtr)]
 		public BrowseCallBackProc callback;
 		public IntPtr			lparam;
+		public int				image;
 	}
 
 
