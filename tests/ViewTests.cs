@@ -134,6 +134,7 @@ namespace Tests
 					Assert.True(Pump(() => view.Hosts[0].ConnectionStatus == Host.eConnectionStatus.ServerOffline));
 					Assert.Null(view.DisplayName);
 					Assert.Contains(computer, view.Status.Text);
+					Assert.True(view.TaskGroups[0].Visible);
 					TaskItem reconnect = view.TaskGroups[0].Items[0];
 					Assert.True(reconnect.Enabled);
 					File.AppendAllText(computers, "\n" + computer + "  1  C  System  NTFS  40960  16384\n");

@@ -179,8 +179,8 @@ namespace V2iProtectorView
             m_miLiveUpdate.Visible = true;
             m_miFlashTour.Visible = false;
             // The disconnected group shows only through the offline branch of TaskGroups, which
-            // returns it alone.
-            m_tgDisconnectedTasks.Visible = false;
+            // returns it alone, so it stays visible.
+            m_tgDisconnectedTasks.Visible = true;
         }
 
         /// <summary>
@@ -807,7 +807,8 @@ namespace V2iProtectorView
                 PerformStatusChange(new StatusChangeEventArgs(new ViewStatus(StringTable.GetString(Str.STATUS_RETRIEVING), 0)));
                 
                 // Change the cursor:
-                this.Cursor = Cursors.WaitCursor;
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.WaitCursor; });
                
                 // Retrieve the results:
                 object[] volumes = (object[])m_Protector.Volumes;
@@ -839,7 +840,8 @@ namespace V2iProtectorView
                 catch {;}
 
                 // Reset the cursor:
-                this.Cursor = Cursors.Default;
+                if (IsHandleCreated)
+                    BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.Default; });
             }
         }
 

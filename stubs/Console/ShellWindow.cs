@@ -165,11 +165,12 @@ namespace ConsoleShell
 			while (m_tasks.Controls.Count > 0)
 				m_tasks.Controls[0].Dispose();
 			int y = 8;
-			// Every group the view returns shows: the view hides one by leaving it out (its
-			// offline group is not Visible and shows as the only group while offline).
+			// The groups the view returns show, but for those it made not Visible.
 			TaskGroup[] groups = m_view.TaskGroups;
 			foreach (TaskGroup group in groups == null ? new TaskGroup[0] : groups)
 			{
+				if (!group.Visible)
+					continue;
 				Label caption = new Label();
 				caption.Text = group.Caption;
 				caption.Font = m_captionFont;
