@@ -369,6 +369,13 @@ namespace V2iProtectorView
 				// anything typed in those boxes is dropped.
 				if (!ld.GeneratePassword)
 				{
+					if (m_tbPassword.Text != m_tbPasswordConfirm.Text)
+					{
+						MessageBox.Show(StringTable.GetString(Str.ERR_PASSWORD_MISMATCH), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						m_tbPasswordConfirm.Focus();
+						m_tbPasswordConfirm.SelectAll();
+						return false;
+					}
 					ld.NodeName = m_tbNode.Text;
 					ld.Password = m_tbPassword.Text;
 				}
