@@ -277,5 +277,20 @@ namespace Tests
 			Assert.Equal(PQSCHEDULERLib.eINTERVAL.MONTHLY, task.RepeatInterval);
 			Assert.Equal((1 << 14) | (1 << 31), task.RepeatOn);
 		}
+
+		[Fact]
+		public void OnceScheduleStoredInThePastIsSavedInTheFuture()
+		{
+			PQSCHEDULERLib.Task past = new PQSCHEDULERLib.TaskClass();
+			past.StartDateTime = DateTime.UtcNow.AddDays(-3);
+			past.RepeatInterval = PQSCHEDULERLib.eINTERVAL.eNone;
+			using (SchedulePageFullOnce page = new SchedulePageFullOnce())
+			{
+				page.InitializePage(past, null);
+				PQSCHEDULERLib.Task saved, incremental;
+				page.RetrieveData(out saved, out incremental);
+				Assert.True(saved.StartDateTime > DateTime.UtcNow);
+			}
+		}
 	}
 }

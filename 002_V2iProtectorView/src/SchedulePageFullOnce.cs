@@ -238,6 +238,7 @@ namespace V2iProtectorView
 				{
 					dateTimePickerTime.Value = dateTimePickerTime.Value.AddSeconds(60-dateTimePickerTime.Value.Second);
 				}
+				dateTimePickerDate.Value = dateTimePickerTime.Value;
 			}					
 		}
 
