@@ -220,8 +220,9 @@ namespace V2iProtectorView
 			catch( Exception e )
 			{
 				// Failures are reported but not rethrown. The summary still shows the names
-				// gathered before the failure, and the flag keeps whatever was set up to that
-				// point.
+				// gathered before the failure, and the flag is set because destinations not
+				// examined may hold data.
+				m_bPromptToOverwrite = true;
 				MessageBox.Show( StringTable.Format(Str.ERR_DESTINATION_UNAVAILABLE, e.Message ), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Information );
 			}
 
