@@ -476,6 +476,8 @@ namespace V2iProtectorView
 				// Runs after the partition type is chosen so it overrides the enable set by
 				// OnPrimaryCheckedChanged and keeps SetActive off on dynamic destinations.
 				m_cbSetActive.Enabled = (m_rbPrimary.Checked && !bDynamic);
+				if (!m_cbSetActive.Enabled)
+					m_cbSetActive.Checked = false;
 
 				try
 				{
