@@ -206,7 +206,10 @@ namespace V2iProtectorView
           if((ImageJobLoc!=null) && (ImageJobLoc.Name == loc.Name))
             loc = ImageJobLoc;
          
-          rb = AddLocation(loc, bRemoteContext);
+          RadioButton added = AddLocation(loc, bRemoteContext);
+          if(added==null)
+            continue;
+          rb = added;
           rb.TabIndex = i;
 
           // This is a reference comparison, true only when loc was replaced by ImageJobLoc above.
