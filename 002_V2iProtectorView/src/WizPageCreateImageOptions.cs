@@ -544,6 +544,8 @@ namespace V2iProtectorView
                     else
                         m_cbSpanImageSize.SelectedIndex = 0;
                 }
+                else
+                    m_cbSpanImage.Checked = false;
 
                 // A quota of 0 means no limit is set.
                 m_cbQuota.Checked = (m_ImageJob.Quota != 0);
