@@ -207,8 +207,9 @@ namespace V2iProtectorView
 			}
 			catch (Exception ex)
 			{
-				// If a lookup fails, destinations after the failing one are left out of both the
-				// summary and the overwrite check.
+				// If a lookup fails, destinations after the failing one are left out of the
+				// summary, so Next asks for confirmation since they cannot be checked.
+				m_bPromptToOverwrite = true;
 				MessageBox.Show(StringTable.Format(Str.ERR_DESTINATION_UNAVAILABLE, ex.Message),
 					this.ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
