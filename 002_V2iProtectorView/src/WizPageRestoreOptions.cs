@@ -143,6 +143,10 @@ namespace V2iProtectorView
 				// SetActive - enabled only on non-dynamic primary partitions.
 				//
 				m_cbSetActive.Enabled = m_rbPrimary.Checked && !isDynamic;
+				if (!m_cbSetActive.Enabled)
+				{
+					m_cbSetActive.Checked = false;
+				}
 
 				//
                 // Drive Letter
