@@ -226,7 +226,12 @@ namespace V2iProtectorView
 
 							// Items are added in reverse, so after the loop this holds the button
 							// returned for the lowest index processed, which is the topmost one.
-							first = AddLocation(loc, bRemoteContext);
+							RadioButton added = AddLocation(loc, bRemoteContext);
+							if (added == null)
+							{
+								continue;
+							}
+							first = added;
 
 							// This is a reference comparison. It holds only when the default was
 							// swapped in above, which matches by Name alone.
