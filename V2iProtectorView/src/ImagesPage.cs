@@ -316,7 +316,7 @@ namespace V2iProtectorView
         ShowItemsInvoker invoker = new ShowItemsInvoker(ShowItems);
 
         object[] parms = new object[1];
-        parms[0] = (object)value;
+        parms[0] = value;
 
         // The list is filled on the control's own thread by BeginInvoke, so this setter may be
         // called from another thread; it returns before the list is updated.

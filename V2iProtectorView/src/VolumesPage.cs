@@ -778,7 +778,7 @@ namespace V2iProtectorView
 						// Mark and sweep: every existing row is flagged for removal, matched rows
 						// are unflagged and refreshed in place, and rows still flagged are removed
 						// afterwards.
-						item.Tag = (object)true;
+						item.Tag = true;
 					}
 					foreach( Volume volume in items )
 					{
