@@ -23,7 +23,7 @@ namespace V2iProtectorView
 
 				AgentStatus agentStatus = (AgentStatus)protector.Status;
 				ShowStatus(agentStatus.Description, agentStatus.Progress);
-				ImageIndex = 1;
+				ImageIndex = ProtectorGroupView.IMAGE_INDEX_COMPUTER;
 				m_Host.ConnectionStatus = V2iConsoleControls.Host.eConnectionStatus.Connected;
 
 				WaitForStatusChangeDelegate WaitFunc = new WaitForStatusChangeDelegate(protector.WaitForStatusChange);
@@ -33,7 +33,7 @@ namespace V2iProtectorView
 			{
 				m_Protector = null;
 				ShowStatus(StringTable.Format(Str.STATUS_ERROR, err.Message), -1);
-				ImageIndex = 0;
+				ImageIndex = ProtectorGroupView.IMAGE_INDEX_ERROR;
 				m_Host.ConnectionStatus = V2iConsoleControls.Host.eConnectionStatus.ConnectionError;
 			}
 		}

@@ -112,22 +112,22 @@ namespace V2iProtectorView
 				// Change the image to depend on whether the host is connected or not
 				switch (host.ConnectionStatus)
 				{
-					// Connected uses image 1; NotConnected, Connecting, ConnectionError and
-					// any other state use image 0.
+					// Connected uses the computer image; NotConnected, Connecting, ConnectionError and
+					// any other state use the error image.
 					case V2iConsoleControls.Host.eConnectionStatus.Connected:
-						ImageIndex = 1;
+						ImageIndex = ProtectorGroupView.IMAGE_INDEX_COMPUTER;
 						break;
 					case V2iConsoleControls.Host.eConnectionStatus.Connecting:
-						ImageIndex = 0;
+						ImageIndex = ProtectorGroupView.IMAGE_INDEX_ERROR;
 						break;
 					case V2iConsoleControls.Host.eConnectionStatus.NotConnected:
-						ImageIndex = 0;
+						ImageIndex = ProtectorGroupView.IMAGE_INDEX_ERROR;
 						break;
 					case V2iConsoleControls.Host.eConnectionStatus.ConnectionError:
-						ImageIndex = 0;
+						ImageIndex = ProtectorGroupView.IMAGE_INDEX_ERROR;
 						break;
 					default:
-						ImageIndex = 0;
+						ImageIndex = ProtectorGroupView.IMAGE_INDEX_ERROR;
 						break;
 				} // switch
 			} // try

@@ -52,17 +52,17 @@ namespace V2iProtectorView
 				string  strLast = "";
 				IImage lastImage= ((IVolume)m_Volume).LastImage;
 				// A null last image means the volume was never backed up: the last-backup column
-				// stays empty and icon 0 is shown.
+				// stays empty and the plain volume icon is shown.
 				if(lastImage != null)
 				{
 					System.DateTime localTime = ((IImage)lastImage).Timestamp;
                     localTime  = localTime.ToLocalTime();
                     strLast = localTime.ToString();
-					ImageIndex = 1;
+					ImageIndex = VolumesPage.IMAGE_INDEX_VOL_IMAGED;
 				}
 				else
 				{
-					ImageIndex = 0;
+					ImageIndex = VolumesPage.IMAGE_INDEX_VOL;
 				}
 
 				SubItems.Insert(3, new ListViewSubItem(this, strLast));
@@ -71,14 +71,14 @@ namespace V2iProtectorView
 				if (((IVolume)m_Volume).TrackingJob != null && ((IVolume)m_Volume).TrackingJob != "")
 				{
 					// Tracking overrides the backup icon, and the invalid check below runs later,
-					// so an invalid volume always shows icon 2 even while it is being tracked.
-					ImageIndex = 3;
+					// so an invalid volume always shows the unavailable icon even while it is being tracked.
+					ImageIndex = VolumesPage.IMAGE_INDEX_VOL_TRACKED;
 				}
 
 					// If we have an error with this item, show it.
 				if (((IVolume)m_Volume).Valid == false)
 				{
-					ImageIndex = 2;
+					ImageIndex = VolumesPage.IMAGE_INDEX_VOL_UNAVAILABLE;
 				}
 
 			}
