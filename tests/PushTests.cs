@@ -100,6 +100,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ConfigScriptGeneratedFromTheVariablesIsPushedBesideThePackage()
+		{
+			string one = Machine("one");
+			File.WriteAllText(Path.Combine(m_root, "configure.sh"), "echo [GREETING] > \"$PUSH_MACHINE_ROOT/configured.txt\"\n");
+			File.WriteAllText(Path.Combine(m_root, "variables.txt"), "GREETING=hello\n");
+			Environment.SetEnvironmentVariable("TEMP", m_root);
+			PushTask task = new PushTask();
+			task.PackageSource = new string[] { Path.Combine(m_package, "payload.txt"), Path.Combine(m_package, "install.sh") };
+			task.PackageScripts[0] = "sh install.sh";
+			task.PackageScripts[1] = "sh configure";
+			task.RemoteConfigFile = Path.Combine(m_root, "configure.sh");
+			task.ConfigVariableFile = Path.Combine(m_root, "variables.txt");
+			task.DestinationDir = @"C:\Push";
+			task.LogFilePath = m_root;
+			task.DestinationMachines = new string[] { "one" };
+			Push.Push push = new Push.Push(task);
+			push.Apply();
+
+			Assert.Equal(0, push.ErrorCount);
+			Assert.StartsWith("payload\n", File.ReadAllText(Path.Combine(one, "installed.txt")));
+			Assert.Equal("hello\n", File.ReadAllText(Path.Combine(one, "configured.txt")));
+		}
+
+		[Fact]
 		public void CancelStopsBeforeTheNextMachine()
 		{
 			Machine("one");

@@ -290,8 +290,9 @@ namespace Push
 							String[] oldPackageSourceArray = new String[ Task.PackageSource.Length ];
 							oldPackageSourceArray = Task.PackageSource;
 							Task.PackageSource = new String[ Task.PackageSource.Length + 1 ];
-							Task.PackageSource = oldPackageSourceArray;
-							Task.PackageSource[ Task.PackageSource.Length - 1 ] = tempFilePath;
+							oldPackageSourceArray.CopyTo( Task.PackageSource, 0 );
+							// into the first free slot, as the file list stops at the first null
+							Task.PackageSource[ Array.IndexOf( Task.PackageSource, null ) ] = tempFilePath;
 						}
 						
 						// replace the specified script with the generated script
