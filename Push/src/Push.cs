@@ -343,11 +343,11 @@ namespace Push
 							ar = d.BeginInvoke(r, new AsyncCallback(MachineProcessedCallback), null);
 							dispatched.Add(ar);
 						
-							while (ThreadCount == MaxRemoteThreads)
+							while (ThreadCount >= MaxRemoteThreads)
 							{
 								Thread.Sleep(WaitForFreeThread);
 							}
-							ThreadCount += 1;
+							Interlocked.Increment( ref m_threadCount );
 							// SinglePushInterval is in seconds; for example, 2 waits 2000 ms
 							// between machines.
 							Thread.Sleep(Task.SinglePushInterval * MillisecondsPerSecond);
@@ -450,8 +450,8 @@ namespace Push
 			}
 			// Reached on both the success and failure paths, so every dispatched machine counts
 			// toward progress.
-			MachinesProcessed += 1;
-			ThreadCount += -1;
+			Interlocked.Increment( ref m_machinesProcessed );
+			Interlocked.Decrement( ref m_threadCount );
 			if ( Progress != null )
 			{
 				Progress( CurrentProgressStr, CurrentProgressPercent);
@@ -552,6 +552,8 @@ namespace Push
 		{
 			try
 			{
+				// Machines finish on several pool threads at once.
+				lock (this)
 				if ( type == ePQ_NOTIFY_TYPE.ePQNTY_ERROR )
 				{
 					ErrorCount += 1;
