@@ -192,6 +192,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RestoreOverTheSystemVolumeFromALocalImageAsksForTheRecoveryEnvironment()
+		{
+			ProtectorAuto server1 = Agent("SERVER1");
+			Volume files = VolumeOn(server1, "F:\\");
+			ImageJob job = ImageOf(server1, files, false);
+			ProtectorAuto agent = Agent("SERVER3");
+			string system = ((Segment)((object[])VolumeOn(agent, "C:\\").Segments)[0]).ID;
+			RestoreJob restore = new RestoreJobClass();
+			restore.Source = job.get_Location(files.ID);
+
+			WizardDriver.Run(new RestoreWizard(agent, restore), DialogResult.Yes,
+				w => w.Next(typeof(WizPageRestoreLocation)),
+				w => w.Next(typeof(WizPageRestoreDestination)),
+				w => Select(w.Field<ListView>("m_listItems"), item => ((DestinationItem)item).Destination.ID == system) && w.Next(typeof(WizPageRestoreOptions)),
+				w => w.Next(typeof(WizPageRestoreFinish)),
+				w => w.Next(typeof(WizPageRestoreProgress)) && (w.Boxes.Answer = DialogResult.None) == DialogResult.None,
+				w => w.Boxes.AnswerOpen(DialogResult.Yes),
+				// The question was answered; the message to insert the CD waits while this looks.
+				w => (w.Boxes.Answer = DialogResult.OK) == DialogResult.OK && HasEvent(agent, "A restart into the recovery environment was requested to restore " + restore.Filename + "."));
+		}
+
+		[Fact]
 		public void CopyVolumeWizardCopiesAVolumeAndRefusesItself()
 		{
 			ProtectorAuto agent = Agent("localhost");

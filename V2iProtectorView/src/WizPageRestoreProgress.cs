@@ -187,6 +187,8 @@ namespace V2iProtectorView
 							// source, so those are the values passed.
 							m_Protector.RebootToRestore(source.NetworkUser, source.EncryptedPassword, m_RestoreJob.Filename, false);
 						}
+						else
+							m_Protector.RebootToRestore("", "", m_RestoreJob.Filename, false);
 
 						if (exception.ErrorCode == -2147020577)
 						{
